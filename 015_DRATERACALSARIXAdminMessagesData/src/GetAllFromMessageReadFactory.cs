@@ -1,0 +1,44 @@
+namespace DRATERA.CALSARIX.Admin.Messages.DataAccess
+{
+   using System.Data;
+
+   using DRATERA.CALSARIX.Admin.Messages.BusinessEntities;
+
+	/// <summary>
+   /// Factory class to create collection of MessageRead
+   /// </summary>
+   internal class GetAllFromMessageReadFactory : IDomainObjectFactory<MessageRead>
+   {
+	/// <summary>Construct new MessageRead</summary>
+	/// <param name="reader">IDataReader that provides data</param>
+	/// <returns></returns>
+	public MessageRead Construct( IDataReader reader )
+	{
+		// Columns are read by name, so a missing column makes GetOrdinal throw. A DBNull leaves
+		// the property as the constructor set it.
+		MessageRead obj = new MessageRead();
+		int ordCALSARIXUserID = reader.GetOrdinal("CALSARIXUserID");
+		if(!reader.IsDBNull( ordCALSARIXUserID))
+		{
+			// CALSARIXUserID is read as text, so a numeric column makes GetString throw.
+			obj.CALSARIXUserID = reader.GetString(ordCALSARIXUserID);
+		}
+		int ordMessageID = reader.GetOrdinal("MessageID");
+		if(!reader.IsDBNull( ordMessageID))
+		{
+			obj.MessageID = reader.GetInt32(ordMessageID);
+		}
+		int ordMessageReadID = reader.GetOrdinal("MessageReadID");
+		if(!reader.IsDBNull( ordMessageReadID))
+		{
+			obj.MessageReadID = reader.GetInt32(ordMessageReadID);
+		}
+		int ordReadDateTime = reader.GetOrdinal("ReadDateTime");
+		if(!reader.IsDBNull( ordReadDateTime))
+		{
+			obj.ReadDateTime = reader.GetDateTime(ordReadDateTime);
+		}
+		return obj;
+	}
+   }
+}

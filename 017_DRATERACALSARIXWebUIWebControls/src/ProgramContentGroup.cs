@@ -1,0 +1,52 @@
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using DRATERA.FoundationModules.ProgramContent.BusinessEntities;
+
+
+namespace DRATERA.CALSARIX.Web.UI.WebControls
+{
+    public class ProgramContentGroup : Repeater
+    {
+
+        private string _lblItemName = "phLink";
+        public string ItemControlName
+        {
+            get { return _lblItemName; }
+            set { _lblItemName = value; }
+        }
+
+        private string _programName = string.Empty;
+        public string ProgramName
+        {
+            get { return _programName; }
+            set { _programName = value; }
+        }
+
+        private string _groupName = string.Empty;
+        public string GroupName
+        {
+            get { return _groupName; }
+            set { _groupName = value; }
+        }
+
+        public ProgramContentGroup()
+        {
+
+        }
+        protected override void OnItemDataBound(RepeaterItemEventArgs e)
+        {
+            base.OnItemDataBound(e);
+            ContentItem ci = (ContentItem)e.Item.DataItem;
+
+            string markup = "<%@ Register Assembly='DRATERA.CALSARIX.Web.UI.WebControls' Namespace='DRATERA.CALSARIX.Web.UI.WebControls' TagPrefix='cc' %>";
+            markup += ci.Link;
+
+            Control _control = Page.ParseControl(markup);
+            PlaceHolder phLink = (PlaceHolder)e.Item.FindControl(_lblItemName);
+            if (phLink != null)
+            {
+                phLink.Controls.Add(_control.Controls[0]);
+            }
+        }
+    }
+}

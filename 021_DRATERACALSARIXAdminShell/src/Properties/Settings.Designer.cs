@@ -1,0 +1,23 @@
+namespace DRATERA.CALSARIX.Admin.Shell.Properties {
+
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "8.0.0.0")]
+    internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase {
+
+        private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
+
+        public static Settings Default {
+            get {
+                return defaultInstance;
+            }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://203.0.113.10:9060/pls/SDBX/bwckschd.p_disp_dyn_sched")]
+        public string ClassSearchUrl {
+            get {
+                return ((string)(this["ClassSearchUrl"]));
+            }
+        }
+    }
+}
