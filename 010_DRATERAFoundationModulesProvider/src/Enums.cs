@@ -1,10 +1,7 @@
 using System;
 
-namespace DRATERA.FoundationModules.ProviderServices.BusinessEntities
+namespace DRATERA.FoundationModules.ProviderServices.BusinessEntities.Enums
 {
-    [Serializable]
-    public class Enums
-    {
         /// <summary>
         /// Values are explicit so reordering the members never changes their numbers; All is 0, the
         /// default.
@@ -12,8 +9,7 @@ namespace DRATERA.FoundationModules.ProviderServices.BusinessEntities
         public enum BusinessEntityStructureType
         {
             All=0,
-            SimpleOnly=1,
-            ComplexOnly=2
+            Simple=1,
+            Complex=2
         }
-    }
 }

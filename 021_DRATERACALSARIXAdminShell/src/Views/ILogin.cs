@@ -1,0 +1,6 @@
+namespace DRATERA.CALSARIX.Admin.Shell.Views
+{
+    public interface ILogin
+    {
+    }
+}
