@@ -57,7 +57,7 @@ services_start() {
     local exe="$ROOT/stubs/Services/bin/StandInServices.exe"
     [ -f "$exe" ] || return 0
     mkdir -p "$VAR/log" "$VAR/mail"
-    (cd "$ROOT/stubs/Services" && nohup mono "$exe" "http://127.0.0.1:$SERVICES_PORT" "$VAR/mail" >"$VAR/log/services.log" 2>&1 & echo $! >"$VAR/services.pid")
+    (cd "$ROOT/stubs/Services" && nohup mono "$exe" </dev/null "http://127.0.0.1:$SERVICES_PORT" "$VAR/mail" >"$VAR/log/services.log" 2>&1 & echo $! >"$VAR/services.pid")
     for _ in $(seq 1 60); do
         grep -q "listening" "$VAR/log/services.log" 2>/dev/null && return 0
         sleep 0.5
@@ -95,9 +95,9 @@ http {
     }
 }
 CONF
-    (cd "$ROOT/Web" && nohup fastcgi-mono-server4 /applications=/:"$ROOT/Web" /socket=tcp:127.0.0.1:"$FCGI_PORT" \
+    (cd "$ROOT/Web" && nohup fastcgi-mono-server4 </dev/null /applications=/:"$ROOT/Web" /socket=tcp:127.0.0.1:"$FCGI_PORT" \
         >"$VAR/log/fastcgi.log" 2>&1 & echo $! >"$VAR/fastcgi.pid")
-    /usr/sbin/nginx -c "$VAR/nginx.conf" -p "$VAR" 2>/dev/null || nginx -c "$VAR/nginx.conf" -p "$VAR"
+    /usr/sbin/nginx -c "$VAR/nginx.conf" -p "$VAR" </dev/null >/dev/null 2>&1
     for _ in $(seq 1 120); do
         case "$(curl -s -o /dev/null -w '%{http_code}' "http://127.0.0.1:$WEB_PORT/Default.aspx")" in
             000|502|504) ;;

@@ -45,6 +45,9 @@ namespace DRATERA.CALSARIX.Admin.Shell
 
             // SiteMap builder and presenter services
             _siteMapBuilderService = globalServices.AddNew<SiteMapBuilderService, ISiteMapBuilderService>();
+
+            // Entity translator service the foundational and security modules register their translators with
+            globalServices.AddNew<DRATERA.FoundationModules.ProviderServices.Base.EntityTranslatorService, DRATERA.FoundationModules.ProviderServices.Base.IEntityTranslatorService>();
         }
 
         protected virtual void AddModuleServices(Microsoft.Practices.CompositeWeb.Interfaces.IServiceCollection moduleServices)
