@@ -13,7 +13,9 @@ namespace CALSARIX.Tests
         [Fact]
         public void HomePageShowsMenuWithHomeAndEncodedClassSearch()
         {
-            string page = new SiteClient().Get("/Default.aspx");
+            SiteClient client = new SiteClient();
+            client.SignIn(SiteClient.AdminUser, SiteClient.AdminPassword);
+            string page = client.Get("/Default.aspx");
             Assert.Contains(">Home</a>", page);
             Assert.Contains(">Class Search</a>", page);
             Assert.Contains("href=\"/Default.aspx?url=" + HttpUtility.UrlEncode("http://127.0.0.1:8080/ClassSchedule/index.html") + "\"", page);
@@ -23,7 +25,9 @@ namespace CALSARIX.Tests
         public void ClassSearchShowsTheSchedulePageInsideTheShell()
         {
             string url = "http://127.0.0.1:8080/ClassSchedule/index.html";
-            string page = new SiteClient().Get("/Default.aspx?url=" + HttpUtility.UrlEncode(url));
+            SiteClient client = new SiteClient();
+            client.SignIn(SiteClient.AdminUser, SiteClient.AdminPassword);
+            string page = client.Get("/Default.aspx?url=" + HttpUtility.UrlEncode(url));
             Assert.Contains("<iframe", page);
             Assert.Contains("src=\"" + url + "\"", page);
             Assert.Contains("Class Schedule Search", new SiteClient().DownloadString(url));

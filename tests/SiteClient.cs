@@ -27,6 +27,18 @@ namespace CALSARIX.Tests
             return response;
         }
 
+        /// <summary>Seeded administrator of the authentication stand-in (stubs/Services/authentication.xml).</summary>
+        public const string AdminUser = "admin@example.com", AdminPassword = "Admin!2008";
+
+        /// <summary>Signs in through the login page; returns the page reached (the home page when it worked).</summary>
+        public string SignIn(string user, string password)
+        {
+            return PostBack("/Login.aspx", Get("/Login.aspx"), new Dictionary<string, string>
+            {
+                { "ctl00$Main$lgnLogin$UserName", user }, { "ctl00$Main$lgnLogin$Password", password }, { "ctl00$Main$lgnLogin$LoginButton", "Log In" }
+            });
+        }
+
         public string Get(string path)
         {
             return DownloadString(SiteUrl + path);

@@ -31,6 +31,7 @@ namespace CALSARIXCustomControls
 				{
 					if(li.Value.ToString() == value)
 					{
+						this.ClearSelection();
 						li.Selected = true;
 						break;
 					}

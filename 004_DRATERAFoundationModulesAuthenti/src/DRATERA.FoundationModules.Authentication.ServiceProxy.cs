@@ -7,7 +7,7 @@ namespace DRATERA.FoundationModules.Authentication.ServiceProxy {
     public class CreateAlternateIdentityRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://DRATERA.Security.ServiceContracts/2007/09", Order=0)]
-        public DRATERA.Security.DataTypes.Institutions Institution;
+        public Institutions Institution;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://DRATERA.Security.ServiceContracts/2007/09", Order=1)]
         public int SourceSystemID;
@@ -33,7 +33,7 @@ namespace DRATERA.FoundationModules.Authentication.ServiceProxy {
         public CreateAlternateIdentityRequest() {
         }
         
-        public CreateAlternateIdentityRequest(DRATERA.Security.DataTypes.Institutions Institution, int SourceSystemID, int SourceSystemUserID, int SecurityUserID, int SystemID, int SystemUserID, string UserName, string Password) {
+        public CreateAlternateIdentityRequest(Institutions Institution, int SourceSystemID, int SourceSystemUserID, int SecurityUserID, int SystemID, int SystemUserID, string UserName, string Password) {
             this.Institution = Institution;
             this.SourceSystemID = SourceSystemID;
             this.SourceSystemUserID = SourceSystemUserID;
@@ -51,15 +51,15 @@ namespace DRATERA.FoundationModules.Authentication.ServiceProxy {
     public class CreateAlternateIdentityResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://DRATERA.Security.ServiceContracts/2007/09", Order=0)]
-        public DRATERA.Security.DataTypes.Identity AlternateIdentity;
+        public Identity AlternateIdentity;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://DRATERA.Security.ServiceContracts/2007/09", Order=1)]
-        public DRATERA.Security.DataTypes.UserCreateStatus Status;
+        public UserCreateStatus Status;
         
         public CreateAlternateIdentityResponse() {
         }
         
-        public CreateAlternateIdentityResponse(DRATERA.Security.DataTypes.Identity AlternateIdentity, DRATERA.Security.DataTypes.UserCreateStatus Status) {
+        public CreateAlternateIdentityResponse(Identity AlternateIdentity, UserCreateStatus Status) {
             this.AlternateIdentity = AlternateIdentity;
             this.Status = Status;
         }
@@ -71,7 +71,7 @@ namespace DRATERA.FoundationModules.Authentication.ServiceProxy {
     public class UpdateSystemUserIDRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://DRATERA.Security.ServiceContracts/2007/09", Order=0)]
-        public DRATERA.Security.DataTypes.Institutions Institution;
+        public Institutions Institution;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://DRATERA.Security.ServiceContracts/2007/09", Order=1)]
         public int UserID;
@@ -85,7 +85,7 @@ namespace DRATERA.FoundationModules.Authentication.ServiceProxy {
         public UpdateSystemUserIDRequest() {
         }
         
-        public UpdateSystemUserIDRequest(DRATERA.Security.DataTypes.Institutions Institution, int UserID, int SystemUserID, int SystemID) {
+        public UpdateSystemUserIDRequest(Institutions Institution, int UserID, int SystemUserID, int SystemID) {
             this.Institution = Institution;
             this.UserID = UserID;
             this.SystemUserID = SystemUserID;
@@ -108,7 +108,7 @@ namespace DRATERA.FoundationModules.Authentication.ServiceProxy {
     public class ChangePasswordRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://DRATERA.Security.ServiceContracts/2007/09", Order=0)]
-        public DRATERA.Security.DataTypes.Institutions Institution;
+        public Institutions Institution;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://DRATERA.Security.ServiceContracts/2007/09", Order=1)]
         public string UserName;
@@ -125,7 +125,7 @@ namespace DRATERA.FoundationModules.Authentication.ServiceProxy {
         public ChangePasswordRequest() {
         }
         
-        public ChangePasswordRequest(DRATERA.Security.DataTypes.Institutions Institution, string UserName, string OldPassword, string NewPassword, int SystemID) {
+        public ChangePasswordRequest(Institutions Institution, string UserName, string OldPassword, string NewPassword, int SystemID) {
             this.Institution = Institution;
             this.UserName = UserName;
             this.OldPassword = OldPassword;
@@ -156,7 +156,7 @@ namespace DRATERA.FoundationModules.Authentication.ServiceProxy {
     public class ResetPasswordRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://DRATERA.Security.ServiceContracts/2007/09", Order=0)]
-        public DRATERA.Security.DataTypes.Institutions Institution;
+        public Institutions Institution;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://DRATERA.Security.ServiceContracts/2007/09", Order=1)]
         public string UserName;
@@ -167,7 +167,7 @@ namespace DRATERA.FoundationModules.Authentication.ServiceProxy {
         public ResetPasswordRequest() {
         }
         
-        public ResetPasswordRequest(DRATERA.Security.DataTypes.Institutions Institution, string UserName, int SystemID) {
+        public ResetPasswordRequest(Institutions Institution, string UserName, int SystemID) {
             this.Institution = Institution;
             this.UserName = UserName;
             this.SystemID = SystemID;
@@ -254,7 +254,7 @@ namespace DRATERA.FoundationModules.Authentication.ServiceProxy {
             return base.Channel.ValidateUser(request);
         }
 
-        public DRATERA.Security.DataTypes.User ValidateUser(string UserName, string Password, int UserID, int SystemID, DRATERA.Security.DataTypes.Institutions Institution, out DRATERA.Security.DataTypes.LoginStatus Status) {
+        public User ValidateUser(string UserName, string Password, int UserID, int SystemID, Institutions Institution, out LoginStatus Status) {
             ValidateUserRequest inValue = new ValidateUserRequest();
             inValue.UserName = UserName;
             inValue.Password = Password;
@@ -271,7 +271,7 @@ namespace DRATERA.FoundationModules.Authentication.ServiceProxy {
             return base.Channel.GetUser(request);
         }
 
-        public DRATERA.Security.DataTypes.User GetUser(string UserName, int UserID, int SystemID, DRATERA.Security.DataTypes.Institutions Institution, out DRATERA.Security.DataTypes.LoginStatus Status) {
+        public User GetUser(string UserName, int UserID, int SystemID, Institutions Institution, out LoginStatus Status) {
             GetUserRequest inValue = new GetUserRequest();
             inValue.UserName = UserName;
             inValue.UserID = UserID;
@@ -287,7 +287,7 @@ namespace DRATERA.FoundationModules.Authentication.ServiceProxy {
             return base.Channel.GetUserWithAllIdentities(request);
         }
 
-        public DRATERA.Security.DataTypes.User GetUserWithAllIdentities(string UserName, int UserID, int SystemID, DRATERA.Security.DataTypes.Institutions Institution, out DRATERA.Security.DataTypes.LoginStatus Status) {
+        public User GetUserWithAllIdentities(string UserName, int UserID, int SystemID, Institutions Institution, out LoginStatus Status) {
             GetUserWithAllIdentitiesRequest inValue = new GetUserWithAllIdentitiesRequest();
             inValue.UserName = UserName;
             inValue.UserID = UserID;
@@ -303,7 +303,7 @@ namespace DRATERA.FoundationModules.Authentication.ServiceProxy {
             return base.Channel.CreateUser(request);
         }
 
-        public DRATERA.Security.DataTypes.User CreateUser(DRATERA.Security.DataTypes.Institutions Institution, System.Nullable<int> SystemUserId, int SystemID, string UserName, string Password, string FirstName, string LastName, string Email, string Hint, string HintAnswer, out DRATERA.Security.DataTypes.UserCreateStatus Status) {
+        public User CreateUser(Institutions Institution, System.Nullable<int> SystemUserId, int SystemID, string UserName, string Password, string FirstName, string LastName, string Email, string Hint, string HintAnswer, out UserCreateStatus Status) {
             CreateUserRequest inValue = new CreateUserRequest();
             inValue.Institution = Institution;
             inValue.SystemUserId = SystemUserId;
@@ -325,7 +325,7 @@ namespace DRATERA.FoundationModules.Authentication.ServiceProxy {
             return base.Channel.CreateAlternateIdentity(request);
         }
 
-        public DRATERA.Security.DataTypes.Identity CreateAlternateIdentity(DRATERA.Security.DataTypes.Institutions Institution, int SourceSystemID, int SourceSystemUserID, int SecurityUserID, int SystemID, int SystemUserID, string UserName, string Password, out DRATERA.Security.DataTypes.UserCreateStatus Status) {
+        public Identity CreateAlternateIdentity(Institutions Institution, int SourceSystemID, int SourceSystemUserID, int SecurityUserID, int SystemID, int SystemUserID, string UserName, string Password, out UserCreateStatus Status) {
             CreateAlternateIdentityRequest inValue = new CreateAlternateIdentityRequest();
             inValue.Institution = Institution;
             inValue.SourceSystemID = SourceSystemID;
@@ -345,7 +345,7 @@ namespace DRATERA.FoundationModules.Authentication.ServiceProxy {
             return base.Channel.UpdateSystemUserID(request);
         }
 
-        public void UpdateSystemUserID(DRATERA.Security.DataTypes.Institutions Institution, int UserID, int SystemUserID, int SystemID) {
+        public void UpdateSystemUserID(Institutions Institution, int UserID, int SystemUserID, int SystemID) {
             UpdateSystemUserIDRequest inValue = new UpdateSystemUserIDRequest();
             inValue.Institution = Institution;
             inValue.UserID = UserID;
@@ -359,7 +359,7 @@ namespace DRATERA.FoundationModules.Authentication.ServiceProxy {
             return base.Channel.ChangePassword(request);
         }
 
-        public bool ChangePassword(DRATERA.Security.DataTypes.Institutions Institution, string UserName, string OldPassword, string NewPassword, int SystemID) {
+        public bool ChangePassword(Institutions Institution, string UserName, string OldPassword, string NewPassword, int SystemID) {
             ChangePasswordRequest inValue = new ChangePasswordRequest();
             inValue.Institution = Institution;
             inValue.UserName = UserName;
@@ -375,7 +375,7 @@ namespace DRATERA.FoundationModules.Authentication.ServiceProxy {
             return base.Channel.ResetPassword(request);
         }
 
-        public bool ResetPassword(DRATERA.Security.DataTypes.Institutions Institution, string UserName, int SystemID) {
+        public bool ResetPassword(Institutions Institution, string UserName, int SystemID) {
             ResetPasswordRequest inValue = new ResetPasswordRequest();
             inValue.Institution = Institution;
             inValue.UserName = UserName;
@@ -404,12 +404,12 @@ namespace DRATERA.FoundationModules.Authentication.ServiceProxy {
     public class CreateSecurityContextRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://DRATERA.Security.ServiceContracts/2007/09", Order=0)]
-        public DRATERA.Security.DataTypes.SecurityContext SecurityContext;
+        public SecurityContext SecurityContext;
         
         public CreateSecurityContextRequest() {
         }
         
-        public CreateSecurityContextRequest(DRATERA.Security.DataTypes.SecurityContext SecurityContext) {
+        public CreateSecurityContextRequest(SecurityContext SecurityContext) {
             this.SecurityContext = SecurityContext;
         }
     }
@@ -420,12 +420,12 @@ namespace DRATERA.FoundationModules.Authentication.ServiceProxy {
     public class CreateSecurityContextResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://DRATERA.Security.ServiceContracts/2007/09", Order=0)]
-        public DRATERA.Security.DataTypes.SecurityContext SecurityContext;
+        public SecurityContext SecurityContext;
         
         public CreateSecurityContextResponse() {
         }
         
-        public CreateSecurityContextResponse(DRATERA.Security.DataTypes.SecurityContext SecurityContext) {
+        public CreateSecurityContextResponse(SecurityContext SecurityContext) {
             this.SecurityContext = SecurityContext;
         }
     }
@@ -445,12 +445,12 @@ namespace DRATERA.FoundationModules.Authentication.ServiceProxy {
     public class GetAllSecurityContextsResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://DRATERA.Security.ServiceContracts/2007/09", Order=0)]
-        public DRATERA.Security.DataTypes.SecurityContext[] SecurityContexts;
+        public SecurityContext[] SecurityContexts;
         
         public GetAllSecurityContextsResponse() {
         }
         
-        public GetAllSecurityContextsResponse(DRATERA.Security.DataTypes.SecurityContext[] SecurityContexts) {
+        public GetAllSecurityContextsResponse(SecurityContext[] SecurityContexts) {
             this.SecurityContexts = SecurityContexts;
         }
     }
@@ -461,12 +461,12 @@ namespace DRATERA.FoundationModules.Authentication.ServiceProxy {
     public class DeleteSecurityContextRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://DRATERA.Security.ServiceContracts/2007/09", Order=0)]
-        public DRATERA.Security.DataTypes.SecurityContext SecurityContext;
+        public SecurityContext SecurityContext;
         
         public DeleteSecurityContextRequest() {
         }
         
-        public DeleteSecurityContextRequest(DRATERA.Security.DataTypes.SecurityContext SecurityContext) {
+        public DeleteSecurityContextRequest(SecurityContext SecurityContext) {
             this.SecurityContext = SecurityContext;
         }
     }
@@ -486,12 +486,12 @@ namespace DRATERA.FoundationModules.Authentication.ServiceProxy {
     public class UpdateSecurityContextRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://DRATERA.Security.ServiceContracts/2007/09", Order=0)]
-        public DRATERA.Security.DataTypes.SecurityContext SecurityContext;
+        public SecurityContext SecurityContext;
         
         public UpdateSecurityContextRequest() {
         }
         
-        public UpdateSecurityContextRequest(DRATERA.Security.DataTypes.SecurityContext SecurityContext) {
+        public UpdateSecurityContextRequest(SecurityContext SecurityContext) {
             this.SecurityContext = SecurityContext;
         }
     }
@@ -531,12 +531,12 @@ namespace DRATERA.FoundationModules.Authentication.ServiceProxy {
     public class GetSecurityContextResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://DRATERA.Security.ServiceContracts/2007/09", Order=0)]
-        public DRATERA.Security.DataTypes.SecurityContext SecurityContext;
+        public SecurityContext SecurityContext;
         
         public GetSecurityContextResponse() {
         }
         
-        public GetSecurityContextResponse(DRATERA.Security.DataTypes.SecurityContext SecurityContext) {
+        public GetSecurityContextResponse(SecurityContext SecurityContext) {
             this.SecurityContext = SecurityContext;
         }
     }
@@ -547,12 +547,12 @@ namespace DRATERA.FoundationModules.Authentication.ServiceProxy {
     public class CreateInstitutionRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://DRATERA.Security.ServiceContracts/2007/09", Order=0)]
-        public DRATERA.Security.DataTypes.Institution Institution;
+        public Institution Institution;
         
         public CreateInstitutionRequest() {
         }
         
-        public CreateInstitutionRequest(DRATERA.Security.DataTypes.Institution Institution) {
+        public CreateInstitutionRequest(Institution Institution) {
             this.Institution = Institution;
         }
     }
@@ -563,12 +563,12 @@ namespace DRATERA.FoundationModules.Authentication.ServiceProxy {
     public class CreateInstitutionResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://DRATERA.Security.ServiceContracts/2007/09", Order=0)]
-        public DRATERA.Security.DataTypes.Institution Institution;
+        public Institution Institution;
         
         public CreateInstitutionResponse() {
         }
         
-        public CreateInstitutionResponse(DRATERA.Security.DataTypes.Institution Institution) {
+        public CreateInstitutionResponse(Institution Institution) {
             this.Institution = Institution;
         }
     }
@@ -588,12 +588,12 @@ namespace DRATERA.FoundationModules.Authentication.ServiceProxy {
     public class GetAllInstitutionsResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://DRATERA.Security.ServiceContracts/2007/09", Order=0)]
-        public DRATERA.Security.DataTypes.Institution[] Institutions;
+        public Institution[] Institutions;
         
         public GetAllInstitutionsResponse() {
         }
         
-        public GetAllInstitutionsResponse(DRATERA.Security.DataTypes.Institution[] Institutions) {
+        public GetAllInstitutionsResponse(Institution[] Institutions) {
             this.Institutions = Institutions;
         }
     }
@@ -604,12 +604,12 @@ namespace DRATERA.FoundationModules.Authentication.ServiceProxy {
     public class DeleteInstitutionRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://DRATERA.Security.ServiceContracts/2007/09", Order=0)]
-        public DRATERA.Security.DataTypes.Institution Institution;
+        public Institution Institution;
         
         public DeleteInstitutionRequest() {
         }
         
-        public DeleteInstitutionRequest(DRATERA.Security.DataTypes.Institution Institution) {
+        public DeleteInstitutionRequest(Institution Institution) {
             this.Institution = Institution;
         }
     }
@@ -629,12 +629,12 @@ namespace DRATERA.FoundationModules.Authentication.ServiceProxy {
     public class UpdateInstitutionRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://DRATERA.Security.ServiceContracts/2007/09", Order=0)]
-        public DRATERA.Security.DataTypes.Institution Institution;
+        public Institution Institution;
         
         public UpdateInstitutionRequest() {
         }
         
-        public UpdateInstitutionRequest(DRATERA.Security.DataTypes.Institution Institution) {
+        public UpdateInstitutionRequest(Institution Institution) {
             this.Institution = Institution;
         }
     }
@@ -670,12 +670,12 @@ namespace DRATERA.FoundationModules.Authentication.ServiceProxy {
     public class GetInstitutionResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://DRATERA.Security.ServiceContracts/2007/09", Order=0)]
-        public DRATERA.Security.DataTypes.Institution Institution;
+        public Institution Institution;
         
         public GetInstitutionResponse() {
         }
         
-        public GetInstitutionResponse(DRATERA.Security.DataTypes.Institution Institution) {
+        public GetInstitutionResponse(Institution Institution) {
             this.Institution = Institution;
         }
     }
@@ -686,12 +686,12 @@ namespace DRATERA.FoundationModules.Authentication.ServiceProxy {
     public class CreateActionRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://DRATERA.Security.ServiceContracts/2007/09", Order=0)]
-        public DRATERA.Security.DataTypes.Action Action;
+        public Action Action;
         
         public CreateActionRequest() {
         }
         
-        public CreateActionRequest(DRATERA.Security.DataTypes.Action Action) {
+        public CreateActionRequest(Action Action) {
             this.Action = Action;
         }
     }
@@ -702,12 +702,12 @@ namespace DRATERA.FoundationModules.Authentication.ServiceProxy {
     public class CreateActionResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://DRATERA.Security.ServiceContracts/2007/09", Order=0)]
-        public DRATERA.Security.DataTypes.Action Action;
+        public Action Action;
         
         public CreateActionResponse() {
         }
         
-        public CreateActionResponse(DRATERA.Security.DataTypes.Action Action) {
+        public CreateActionResponse(Action Action) {
             this.Action = Action;
         }
     }

@@ -38,7 +38,7 @@ namespace DRATERA.CALSARIX.Web.UI.WebControls
             base.OnItemDataBound(e);
             ContentItem ci = (ContentItem)e.Item.DataItem;
 
-            string markup = "<%@ Register Assembly='DRATERA.CALSARIX.Web.UI.WebControls' Namespace='DRATERA.CALSARIX.Web.UI.WebControls' TagPrefix='cc' %>";
+            string markup = "<%@ Control LinePragmas='false' %><%@ Register Assembly='DRATERA.CALSARIX.Web.UI.WebControls' Namespace='DRATERA.CALSARIX.Web.UI.WebControls' TagPrefix='cc' %>";
             markup += ci.Link;
 
             Control _control = Page.ParseControl(markup);

@@ -66,9 +66,8 @@ namespace DRATERA.CALSARIX.Web.UI.WebControls
 			}
 		}
 
-		protected override void OnPreRender(EventArgs e)
+		protected override void Render(HtmlTextWriter writer)
 		{
-			base.OnPreRender(e);
 			if (String.IsNullOrEmpty(NavigateUrl))
 				NavigateUrl = string.Format(_defaultUrl, _ssoRequestType, _ssoAction, _partnerId);
 			else
@@ -82,6 +81,7 @@ namespace DRATERA.CALSARIX.Web.UI.WebControls
 				}
 				NavigateUrl = strNavigateUrl.ToString();
 			}
+			base.Render(writer);
 		}
 
 		/// <summary>

@@ -76,8 +76,8 @@ namespace DRATERA.CALSARIX.Admin.Messages.Views
 
         protected void MessageGrid_ItemDataBound(object sender, GridItemEventArgs e)
         {
-            // Rows are numbered from zero, so only the even ones (first, third, ...) get an Edit
-            // link and can be selected.
+            // Data rows have even RowIndex values (2, 4, ...), so every data row gets an Edit link
+            // and can be selected.
             if (e.Item.RowIndex >= 0 && e.Item.RowIndex % 2 == 0)
             {
                 // Cell 4 holds the message ID, and cell 3 is overwritten with the link to the

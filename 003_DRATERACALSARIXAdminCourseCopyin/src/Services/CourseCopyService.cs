@@ -416,10 +416,10 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying.Services
                     (this.StringToInt(returnString.Substring(4, 2)) == DateTime.Now.Month) &&
                     (this.StringToInt(returnString.Substring(6, 2)) == DateTime.Now.Day))
                 {
-                  // The last two digits are incremented, e.g. "2024030709" becomes "2024030710".
+                  // The sequence after the date is incremented, e.g. "2024030709" becomes "2024030710".
                   // IntToString pads only values below 10, so after 99 the sequence becomes three
                   // digits and the number grows to eleven characters.
-                  returnString = DateTime.Now.Year.ToString() + IntToString(DateTime.Now.Month) + IntToString(DateTime.Now.Day) +IntToString(this.StringToInt(returnString.Substring(8, 2)) + 1);
+                  returnString = DateTime.Now.Year.ToString() + IntToString(DateTime.Now.Month) + IntToString(DateTime.Now.Day) +IntToString(this.StringToInt(returnString.Substring(8)) + 1);
                 }
                 else
                 {

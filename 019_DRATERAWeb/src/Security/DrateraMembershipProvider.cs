@@ -14,6 +14,10 @@ using DRATERA.Security.DataTypes;
 using DRATERA.Web.Security.Utilities;
 using DRATERA.FoundationModules.Authentication.ServiceProxy;
 using Identity = DRATERA.Security.DataTypes.Identity;
+using SecurityContext = DRATERA.FoundationModules.Authentication.ServiceProxy.SecurityContext;
+using User = DRATERA.FoundationModules.Authentication.ServiceProxy.User;
+using LoginStatus = DRATERA.FoundationModules.Authentication.ServiceProxy.LoginStatus;
+using UserCreateStatus = DRATERA.FoundationModules.Authentication.ServiceProxy.UserCreateStatus;
 
 namespace DRATERA.Web.Security
 {

@@ -25,8 +25,7 @@ namespace DRATERA.Web.UI.WebControls
 
         void PasswordRecovery_VerifyingAnswer(object sender, LoginCancelEventArgs e)
         {
-            FieldInfo _questionContainerInfo = this.GetType().BaseType.GetField("_questionContainer", BindingFlags.NonPublic | BindingFlags.Instance);
-            WebControl questionContainer = (WebControl)_questionContainerInfo.GetValue(this);
+            Control questionContainer = this.QuestionTemplateContainer;
             MembershipProvider provider = Membership.Provider;
             MembershipUser user = provider.GetUser(this.UserName, false);
 
@@ -38,8 +37,8 @@ namespace DRATERA.Web.UI.WebControls
                 }
                 else
                 {
-                    FieldInfo _questionInfo = this.GetType().BaseType.GetField("_question", BindingFlags.NonPublic | BindingFlags.Instance);
-                    _questionInfo.SetValue(this, user.PasswordQuestion);
+                    PropertyInfo _questionInfo = this.GetType().BaseType.GetProperty("Question");
+                    _questionInfo.SetValue(this, user.PasswordQuestion, null);
                     if (string.IsNullOrEmpty(this.Question))
                     {
                         this.SetFailureTextLabel(questionContainer, this.GeneralFailureText);
@@ -47,11 +46,9 @@ namespace DRATERA.Web.UI.WebControls
                     else
                     {
                         LoginCancelEventArgs args = new LoginCancelEventArgs();
-                        this.OnVerifyingAnswer(args);
                         if (!args.Cancel)
                         {
-                            PropertyInfo _answerInternal = this.GetType().BaseType.GetProperty("AnswerInternal", BindingFlags.NonPublic | BindingFlags.Instance);
-                            string answerInternal = _answerInternal.GetValue(this, null) as string;
+                            string answerInternal = this.Answer;
                             string password = null;
                             string email = user.Email;
                             if (string.IsNullOrEmpty(email))
@@ -63,22 +60,12 @@ namespace DRATERA.Web.UI.WebControls
 
                                 if (provider.EnablePasswordRetrieval)
                                 {
-                                    MethodInfo passwordMethod =
-                                        user.GetType().BaseType.GetMethod("GetPassword",
-                                        BindingFlags.NonPublic | BindingFlags.Instance,
-                                        null, new Type[] { System.Type.GetType("System.String"), System.Type.GetType("System.Boolean") }, null);
-
-                                    password = passwordMethod.Invoke(user, new object[] { answerInternal, false }) as string;
+                                    password = user.GetPassword(answerInternal);
 
                                 }
                                 else if (provider.EnablePasswordReset)
                                 {
-                                    MethodInfo passwordMethod =
-                                        user.GetType().BaseType.GetMethod("ResetPassword",
-                                        BindingFlags.NonPublic | BindingFlags.Instance,
-                                        null, new Type[] { System.Type.GetType("System.String"), System.Type.GetType("System.Boolean") }, null);
-
-                                    password = passwordMethod.Invoke(user, new object[] { answerInternal, false }) as string;
+                                    password = user.ResetPassword(answerInternal);
 
 
                                 }
@@ -97,8 +84,8 @@ namespace DRATERA.Web.UI.WebControls
                                 else
                                 {
                                     this.SendEmail(provider, user, password);
-                                    MethodInfo performSuccessAction = this.GetType().BaseType.GetMethod("PerformSuccessAction", BindingFlags.NonPublic | BindingFlags.Instance, null, new Type[] { }, null);
-                                    performSuccessAction.Invoke(this, null);
+                                    FieldInfo _currentStepInfo = this.GetType().BaseType.GetField("_currentStep", BindingFlags.NonPublic | BindingFlags.Instance);
+                                    _currentStepInfo.SetValue(this, 2);
                                 }
 
                             }
@@ -116,8 +103,7 @@ namespace DRATERA.Web.UI.WebControls
 
         void PasswordRecovery_VerifyingUser(object sender, LoginCancelEventArgs e)
         {
-            FieldInfo _userNameContainerInfo = this.GetType().BaseType.GetField("_userNameContainer", BindingFlags.NonPublic | BindingFlags.Instance);
-            WebControl userNameContainer = (WebControl)_userNameContainerInfo.GetValue(this);
+            Control userNameContainer = this.UserNameTemplateContainer;
             MembershipProvider provider = Membership.Provider;
             MembershipUser user = provider.GetUser(this.UserName, false);
             if (user != null)
@@ -131,16 +117,16 @@ namespace DRATERA.Web.UI.WebControls
 
                     if (provider.RequiresQuestionAndAnswer)
                     {
-                        FieldInfo _questionInfo = this.GetType().BaseType.GetField("_question", BindingFlags.NonPublic | BindingFlags.Instance);
-                        _questionInfo.SetValue(this, user.PasswordQuestion);
+                        PropertyInfo _questionInfo = this.GetType().BaseType.GetProperty("Question");
+                        _questionInfo.SetValue(this, user.PasswordQuestion, null);
                         if (string.IsNullOrEmpty(this.Question))
                         {
                             this.SetFailureTextLabel(userNameContainer, this.GeneralFailureText);
                         }
                         else
                         {
-                            PropertyInfo _currentViewInfo = this.GetType().BaseType.GetProperty("CurrentView", BindingFlags.NonPublic | BindingFlags.Instance);
-                            _currentViewInfo.SetValue(this, 1, null);
+                            FieldInfo _currentStepInfo = this.GetType().BaseType.GetField("_currentStep", BindingFlags.NonPublic | BindingFlags.Instance);
+                            _currentStepInfo.SetValue(this, 1);
                         }
                     }
                     else
@@ -156,19 +142,11 @@ namespace DRATERA.Web.UI.WebControls
 
                             if (provider.EnablePasswordRetrieval)
                             {
-                                MethodInfo passwordMethod =
-                                    user.GetType().BaseType.GetMethod("GetPassword",
-                                    BindingFlags.NonPublic | BindingFlags.Instance,
-                                    null, new Type[] { System.Type.GetType("System.Boolean") }, null);
-                                password = passwordMethod.Invoke(user, new object[] { false }) as string;
+                                password = user.GetPassword();
                             }
                             else if (provider.EnablePasswordReset)
                             {
-                                MethodInfo passwordMethod =
-                                    user.GetType().BaseType.GetMethod("ResetPassword",
-                                    BindingFlags.NonPublic | BindingFlags.Instance,
-                                    null, new Type[] { System.Type.GetType("System.Boolean") }, null);
-                                password = passwordMethod.Invoke(user, new object[] { false }) as string;
+                                password = user.ResetPassword();
                             }
                             else
                             {
@@ -181,8 +159,8 @@ namespace DRATERA.Web.UI.WebControls
                             if (password != null)
                             {
                                 this.SendEmail(provider, user, password);
-                                MethodInfo performSuccessAction = this.GetType().BaseType.GetMethod("PerformSuccessAction", BindingFlags.NonPublic | BindingFlags.Instance, null, new Type[] { }, null);
-                                performSuccessAction.Invoke(this, null);
+                                FieldInfo _currentStepInfo = this.GetType().BaseType.GetField("_currentStep", BindingFlags.NonPublic | BindingFlags.Instance);
+                                _currentStepInfo.SetValue(this, 2);
                             }
                             else
                             {
@@ -203,7 +181,7 @@ namespace DRATERA.Web.UI.WebControls
             e.Cancel = true;
         }
 
-        private void SetFailureTextLabel(WebControl container, string failureText)
+        private void SetFailureTextLabel(Control container, string failureText)
         {
             ITextControl control = container.FindControl("FailureText") as ITextControl;
             if (control != null)

@@ -1,0 +1,6 @@
+namespace DRATERA.CALSARIX.Admin.CourseCopying.Views
+{
+    public interface IDefaultView
+    {
+    }
+}
