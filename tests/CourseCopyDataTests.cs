@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
+using System.Reflection;
+using System.Web;
 using DRATERA.CALSARIX.Admin.CourseCopying;
 using DRATERA.CALSARIX.Admin.CourseCopying.BusinessEntities;
 using Microsoft.Practices.CompositeWeb;
@@ -16,14 +18,16 @@ namespace CALSARIX.Tests
         private readonly string id = Guid.NewGuid().ToString("N").Substring(0, 8);
         private static readonly string Today = DateTime.Now.ToString("yyyyMMdd");
 
+        static CourseCopyDataTests()
+        {
+            // Mono's System.Web (on its first HttpUtility call) turns ConfigurationManager over to web.config
+            // files, which outside a site hides App.config: let that happen now, then give App.config back.
+            HttpUtility.UrlEncode(" ");
+            typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, Activator.CreateInstance(typeof(ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true));
+        }
+
         public CourseCopyDataTests()
         {
-            string dbg = ConfigurationManager.ConnectionStrings.Count + "/";
-            try { WebClientApplication.LoadModules(new List<ModuleInfo> { new ModuleInfo { Name = "Shell", AssemblyName = "DRATERA.CALSARIX.Admin.Shell", VirtualPath = "~/" } }, vp => ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None), null); } catch (Exception e) { dbg += e.GetType().Name; }
-            dbg += ConfigurationManager.ConnectionStrings.Count + "/";
-            try { new DRATERA.FoundationModules.Email.ServiceProxy.EmailService.EmailServiceProxy(); } catch (Exception e) { dbg += e.GetType().Name; }
-            dbg += ConfigurationManager.ConnectionStrings.Count + "/";
-            throw new Exception(dbg);
             List<KeyValuePair<string, CompositionContainer>> containers = new List<KeyValuePair<string, CompositionContainer>>();
             WebClientApplication.LoadModules(new List<ModuleInfo>
             {

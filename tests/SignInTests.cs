@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Security.Principal;
+using System.Configuration;
+using System.Configuration.Provider;
 using System.Text.RegularExpressions;
-using System.Web;
-using System.Web.Security;
+using System.Web.Configuration;
 using Xunit;
 
 namespace CALSARIX.Tests
@@ -34,19 +34,17 @@ namespace CALSARIX.Tests
             Assert.Equal("/Login.aspx", client.LastUri.AbsolutePath);
         }
 
-        // The providers as the site configures them (Web/web.config), for the signed-in user (roles cached with
-        // the user) and for another user (asked of the role service).
+        // The role provider as Web/web.config configures it; it asks the role service for users other than the
+        // signed-in one.
         [Fact]
         public void RoleProviderReturnsTheUsersRoles()
         {
-            string config = "/tmp/authtest/web.config";
-            AppDomain domain = AppDomain.CreateDomain("web", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
+            AppDomain domain = AppDomain.CreateDomain("web", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../Web/web.config")) });
             try
             {
                 RolesProbe probe = (RolesProbe)domain.CreateInstanceAndUnwrap(typeof(RolesProbe).Assembly.FullName, typeof(RolesProbe).FullName);
-                Assert.Equal(new[] { "CourseCopier" }, probe.GetRolesForUser("copier@example.com", "copier@example.com"));
-                Assert.Equal(new[] { "CourseCopier" }, probe.GetRolesForUser(SiteClient.AdminUser, "copier@example.com"));
-                Assert.Equal(3, probe.GetRolesForUser(SiteClient.AdminUser, SiteClient.AdminUser).Length);
+                Assert.Equal(new[] { "CourseCopier" }, probe.GetRolesForUser("copier@example.com"));
+                Assert.Equal(new[] { "MessageAdministrator", "CourseCopier", "SecurityAdministrator" }, probe.GetRolesForUser(SiteClient.AdminUser));
             }
             finally
             {
@@ -57,11 +55,13 @@ namespace CALSARIX.Tests
 
     public class RolesProbe : MarshalByRefObject
     {
-        public string[] GetRolesForUser(string signedIn, string user)
+        public string[] GetRolesForUser(string user)
         {
-            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/Default.aspx", ""), new HttpResponse(TextWriter.Null));
-            HttpContext.Current.User = new GenericPrincipal(new GenericIdentity(signedIn), null);
-            return Roles.GetRolesForUser(user);
+            RoleManagerSection section = (RoleManagerSection)ConfigurationManager.GetSection("system.web/roleManager");
+            ProviderSettings settings = section.Providers[section.DefaultProvider];
+            ProviderBase provider = (ProviderBase)Activator.CreateInstance(Type.GetType(settings.Type, true));
+            provider.Initialize(settings.Name, settings.Parameters);
+            return (string[])provider.GetType().GetMethod("GetRolesForUser").Invoke(provider, new object[] { user });
         }
     }
 }

@@ -1,0 +1,6 @@
+namespace DRATERA.CALSARIX.Admin.Messages.Views
+{
+    public interface IDefaultView
+    {
+    }
+}
