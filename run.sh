@@ -14,6 +14,7 @@ need_packages() {
     local missing=()
     command -v mono >/dev/null || missing+=(mono-devel)
     command -v fastcgi-mono-server4 >/dev/null || missing+=(mono-fastcgi-server4)
+    command -v gcc >/dev/null || missing+=(gcc)
     command -v nginx >/dev/null || [ -x /usr/sbin/nginx ] || missing+=(nginx-light)
     [ -n "$PG_BIN" ] || missing+=(postgresql)
     if [ ${#missing[@]} -gt 0 ]; then
@@ -25,6 +26,8 @@ need_packages() {
 build() {
     need_packages
     dotnet build "$ROOT/CALSARIX.sln" -nologo -v q
+    # Windows logon API stand-in that 008 calls (stubs/winlogon).
+    gcc -shared -fPIC -o "$ROOT/Web/bin/libwinlogon.so" "$ROOT/stubs/winlogon/winlogon.c"
 }
 
 pg_start() {
@@ -44,7 +47,9 @@ pg_start() {
     if ! psql -h 127.0.0.1 -p "$PG_PORT" -U postgres -tAc "select 1 from pg_database where datname='calsarix'" | grep -q 1; then
         psql -h 127.0.0.1 -p "$PG_PORT" -U postgres -qc "create database calsarix" >/dev/null
         for f in "$ROOT"/db/*.sql "$ROOT"/stubs/*.sql; do
-            [ -f "$f" ] && psql -h 127.0.0.1 -p "$PG_PORT" -U postgres -d calsarix -q -v ON_ERROR_STOP=1 -f "$f" >/dev/null
+            if [ -f "$f" ]; then
+                psql -h 127.0.0.1 -p "$PG_PORT" -U postgres -d calsarix -q -v ON_ERROR_STOP=1 -f "$f" >/dev/null
+            fi
         done
     fi
 }
@@ -115,6 +120,11 @@ stop() {
         rm -f "$VAR/$p.pid"
     done
     pkill -f "fastcgi-mono-server4.exe /applications=/:$ROOT/Web" 2>/dev/null || true
+    pkill -f "$ROOT/stubs/Services/bin/StandInServices.exe" 2>/dev/null || true
+    for _ in $(seq 1 20); do
+        pgrep -f "StandInServices.exe|fastcgi-mono-server4.exe /applications=/:$ROOT/Web" >/dev/null || break
+        sleep 0.5
+    done
     pg_stop
 }
 

@@ -18,19 +18,9 @@ namespace CALSARIX.Tests
     {
         private static readonly IProviderServiceManager Manager = Load();
 
-        // On Mono the first use of System.Web (HttpUtility here, in the Shell and in other tests) swaps
-        // ConfigurationManager over to web configuration, which hides App.config; swap it back.
         private static IProviderServiceManager Load()
         {
-            HttpUtility.UrlEncode(" ");
-            typeof(ConfigurationManager).GetMethod("ChangeConfigurationSystem", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null,
-                new[] { Activator.CreateInstance(typeof(ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true) });
-            return WebClientApplication.LoadModules(new List<ModuleInfo>
-            {
-                new ModuleInfo { Name = "ProviderServices", AssemblyName = "DRATERA.FoundationModules.CollegeInformation", Dependencies = new[] { "Shell", "Utilities" } },
-                new ModuleInfo { Name = "Shell", AssemblyName = "DRATERA.CALSARIX.Admin.Shell", VirtualPath = "~/" },
-                new ModuleInfo { Name = "Utilities", AssemblyName = "DRATERA.FoundationModules.Utilities" }
-            }, vp => ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None), null).Services.Get<IProviderServiceManager>(true);
+            return TestConfig.LoadModules(null, "Shell", "Utilities", "ProviderServices").Services.Get<IProviderServiceManager>(true);
         }
 
         private static string Names(IEnumerable<IBusinessEntity> list, bool codes = false)

@@ -18,23 +18,9 @@ namespace CALSARIX.Tests
         private readonly string id = Guid.NewGuid().ToString("N").Substring(0, 8);
         private static readonly string Today = DateTime.Now.ToString("yyyyMMdd");
 
-        static CourseCopyDataTests()
-        {
-            // Mono's System.Web (on its first HttpUtility call) turns ConfigurationManager over to web.config
-            // files, which outside a site hides App.config: let that happen now, then give App.config back.
-            HttpUtility.UrlEncode(" ");
-            typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, Activator.CreateInstance(typeof(ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true));
-        }
-
         public CourseCopyDataTests()
         {
-            List<KeyValuePair<string, CompositionContainer>> containers = new List<KeyValuePair<string, CompositionContainer>>();
-            WebClientApplication.LoadModules(new List<ModuleInfo>
-            {
-                new ModuleInfo { Name = "Shell", AssemblyName = "DRATERA.CALSARIX.Admin.Shell", VirtualPath = "~/" },
-                new ModuleInfo { Name = "CourseCopying", AssemblyName = "DRATERA.CALSARIX.Admin.CourseCopying", VirtualPath = "~/CourseCopying", Dependencies = new[] { "Shell" } }
-            }, vp => ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None), containers);
-            controller = (CourseCopyingController)containers.Single(c => c.Key == "~/CourseCopying").Value.Services.Build(typeof(CourseCopyingController));
+            controller = (CourseCopyingController)TestConfig.LoadModules("~/CourseCopying", "Shell", "CourseCopying").Services.Build(typeof(CourseCopyingController));
         }
 
         private MasterCourse NewMaster(bool active = true)

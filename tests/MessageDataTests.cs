@@ -21,19 +21,7 @@ namespace CALSARIX.Tests
 
         private static MessageService Load()
         {
-            // Mono's System.Web hides App.config once used; give it back (see CollegeInformationTests).
-            HttpUtility.UrlEncode(" ");
-            typeof(ConfigurationManager).GetMethod("ChangeConfigurationSystem", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null,
-                new[] { Activator.CreateInstance(typeof(ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true) });
-            List<KeyValuePair<string, CompositionContainer>> containers = new List<KeyValuePair<string, CompositionContainer>>();
-            WebClientApplication.LoadModules(new List<ModuleInfo>
-            {
-                new ModuleInfo { Name = "Messages", AssemblyName = "DRATERA.CALSARIX.Admin.Messages", VirtualPath = "~/Messages", Dependencies = new[] { "Shell", "ProviderServices" } },
-                new ModuleInfo { Name = "ProviderServices", AssemblyName = "DRATERA.FoundationModules.CollegeInformation", Dependencies = new[] { "Shell", "Utilities" } },
-                new ModuleInfo { Name = "Shell", AssemblyName = "DRATERA.CALSARIX.Admin.Shell", VirtualPath = "~/" },
-                new ModuleInfo { Name = "Utilities", AssemblyName = "DRATERA.FoundationModules.Utilities" }
-            }, vp => ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None), containers);
-            return (MessageService)containers.Single(c => c.Key == "~/Messages").Value.Services.Get<IMessageService>(true);
+            return (MessageService)TestConfig.LoadModules("~/Messages", "Shell", "Utilities", "ProviderServices", "Messages").Services.Get<IMessageService>(true);
         }
 
         private Message Insert(int status, params MessageTarget[] targets)

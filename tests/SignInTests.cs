@@ -55,13 +55,19 @@ namespace CALSARIX.Tests
 
     public class RolesProbe : MarshalByRefObject
     {
-        public string[] GetRolesForUser(string user)
+        private readonly ProviderBase _provider;
+
+        public RolesProbe()
         {
             RoleManagerSection section = (RoleManagerSection)ConfigurationManager.GetSection("system.web/roleManager");
             ProviderSettings settings = section.Providers[section.DefaultProvider];
-            ProviderBase provider = (ProviderBase)Activator.CreateInstance(Type.GetType(settings.Type, true));
-            provider.Initialize(settings.Name, settings.Parameters);
-            return (string[])provider.GetType().GetMethod("GetRolesForUser").Invoke(provider, new object[] { user });
+            _provider = (ProviderBase)Activator.CreateInstance(Type.GetType(settings.Type, true));
+            _provider.Initialize(settings.Name, settings.Parameters);
+        }
+
+        public string[] GetRolesForUser(string user)
+        {
+            return (string[])_provider.GetType().GetMethod("GetRolesForUser").Invoke(_provider, new object[] { user });
         }
     }
 }
