@@ -106,7 +106,7 @@ namespace CALSARIX.Tests
             Assert.Equal(5, Regex.Matches(page, last + "</td>").Count);
             page = Post(admin, page, "btnNext", "Next");
             Assert.Equal(1, Regex.Matches(page, last + "</td>").Count);
-            Assert.Contains("name=\"ctl00$Main$btnNext\" value=\"Next\" id=\"ctl00_Main_btnNext\" disabled", page);
+            Assert.Contains("name=\"ctl00$Main$btnNext\" value=\"Next\" disabled", page);
             page = Post(admin, page, "txtLastName", "", "txtEmail", last + "3@", "btnSearch", "Search");
             Assert.Contains("1 users", page);
             Assert.Contains(last + "3@example.com</td>", page);

@@ -36,7 +36,18 @@ namespace Microsoft.Practices.CompositeWeb
         public override void Init()
         {
             base.Init();
-            EnsureStarted();
+            // Started as if for the home page: Mono reads application settings from the web.config of
+            // the first request's folder, and only the root one holds them.
+            HttpContext context = HttpContext.Current;
+            HttpContext.Current = new HttpContext(new System.Web.Hosting.SimpleWorkerRequest("Default.aspx", "", System.IO.TextWriter.Null));
+            try
+            {
+                EnsureStarted();
+            }
+            finally
+            {
+                HttpContext.Current = context;
+            }
             PostAuthorizeRequest += CheckAuthorizationRules;
         }
 
