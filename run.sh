@@ -122,7 +122,7 @@ stop() {
     pkill -f "fastcgi-mono-server4.exe /applications=/:$ROOT/Web" 2>/dev/null || true
     pkill -f "$ROOT/stubs/Services/bin/StandInServices.exe" 2>/dev/null || true
     for _ in $(seq 1 20); do
-        pgrep -f "StandInServices.exe|fastcgi-mono-server4.exe /applications=/:$ROOT/Web" >/dev/null || break
+        pgrep -f "$ROOT/stubs/Services/bin/StandInServices.exe|fastcgi-mono-server4.exe /applications=/:$ROOT/Web" >/dev/null || break
         sleep 0.5
     done
     pg_stop
@@ -134,8 +134,6 @@ start() {
     pg_start
     services_start
     web_start
-    # Warm the site up: the first request compiles the pages.
-    curl -s -o /dev/null "http://127.0.0.1:$WEB_PORT/Default.aspx" || true
     echo "CALSARIX Admin: http://127.0.0.1:$WEB_PORT/"
 }
 
@@ -146,8 +144,7 @@ case "${1:-}" in
     test)
         start
         rc=0
-        SITE_URL="http://127.0.0.1:$WEB_PORT" PG_PORT="$PG_PORT" SERVICES_URL="http://127.0.0.1:$SERVICES_PORT" \
-            dotnet test "$ROOT/tests/CALSARIX.Tests.csproj" -nologo || rc=$?
+        SITE_URL="http://127.0.0.1:$WEB_PORT" dotnet test "$ROOT/tests/CALSARIX.Tests.csproj" -nologo || rc=$?
         stop
         exit $rc ;;
     *) echo "usage: $0 build|test|start|stop"; exit 2 ;;

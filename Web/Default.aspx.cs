@@ -13,10 +13,11 @@ namespace DRATERA.CALSARIX.Admin.Web
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            string url = Request.QueryString["url"];
-            if (!String.IsNullOrEmpty(url))
+            // Only web pages: a javascript: URL would run inside the site.
+            Uri url;
+            if (Uri.TryCreate(Request.QueryString["url"], UriKind.Absolute, out url) && (url.Scheme == Uri.UriSchemeHttp || url.Scheme == Uri.UriSchemeHttps))
             {
-                frmPage.Attributes["src"] = url;
+                frmPage.Attributes["src"] = url.AbsoluteUri;
                 pnlFrame.Visible = true;
                 pnlHome.Visible = false;
             }

@@ -141,13 +141,6 @@ CREATE FUNCTION solsatia_course_copy.GetCourseByTermSubTermSchool("str_term" tex
      AND ($3 IS NULL OR s.SchoolName = $3)) ORDER BY c.CourseCode';
 CREATE FUNCTION solsatia_course_copy.GetAllFromTerm() RETURNS TABLE (Term text, TermDescription text) LANGUAGE sql AS
     'SELECT Term, TermDescription FROM banner.Term ORDER BY Term';
-CREATE FUNCTION solsatia_course_copy.GetTermByTerm("str_term" text) RETURNS TABLE (Term text, TermDescription text) LANGUAGE sql AS
-    'SELECT Term, TermDescription FROM banner.Term WHERE Term = $1';
-CREATE FUNCTION solsatia_course_copy.GetSubTermBySubTerm("str_subterm" text)
-    RETURNS TABLE (SubTerm text, SubTermDescription text) LANGUAGE sql AS
-    'SELECT SubTerm, SubTermDescription FROM banner.SubTerm WHERE SubTerm = $1';
-CREATE FUNCTION solsatia_course_copy.GetSourceNodeByNode("str_node" text) RETURNS TABLE (Node text) LANGUAGE sql AS
-    'SELECT Node FROM banner.SourceNode WHERE Node = $1';
 
 CREATE FUNCTION laur_course_copy.GetAllFromSubTerm() RETURNS TABLE (SubTerm text, SubTermDescription text) LANGUAGE sql AS
     'SELECT SubTerm, SubTermDescription FROM banner.SubTerm ORDER BY SubTerm';
@@ -157,8 +150,6 @@ CREATE FUNCTION laur_course_copy.GetSubTermByTerm("str_term" text)
     'SELECT SubTerm, SubTermDescription FROM banner.SubTerm WHERE coalesce($1, '''') = '''' OR Term = $1 ORDER BY SubTerm';
 CREATE FUNCTION laur_course_copy.GetSchools() RETURNS TABLE (SchoolName text) LANGUAGE sql AS
     'SELECT SchoolName FROM banner.School ORDER BY SchoolName';
-CREATE FUNCTION laur_course_copy.GetAllFromSourceNode() RETURNS TABLE (Node text) LANGUAGE sql AS
-    'SELECT Node FROM banner.SourceNode ORDER BY Node';
 
 CREATE FUNCTION laur_course_copy.GetAllFromSection() RETURNS TABLE (CRN text, GroupCode text, SchoolName text,
     SectionID text, InstructorFirstName text, InstructorLastName text, InstructorMiddleInitial text,

@@ -1,16 +1,15 @@
 -- Stand-in for the registrar's Banner database (Oracle) that the course-copy packages read: courses,
--- terms, sub-terms, schools, source nodes and sections, with a small sample. Reapplying rebuilds it.
+-- terms, sub-terms, schools and sections, with a small sample. Reapplying rebuilds it.
 DROP SCHEMA IF EXISTS banner CASCADE;
 CREATE SCHEMA banner;
 CREATE TABLE banner.Course (CourseCode text PRIMARY KEY, CourseTitle text);
 CREATE TABLE banner.Term (Term text PRIMARY KEY, TermDescription text);
 CREATE TABLE banner.SubTerm (SubTerm text PRIMARY KEY, SubTermDescription text, Term text REFERENCES banner.Term);
 CREATE TABLE banner.School (SchoolName text PRIMARY KEY);
-CREATE TABLE banner.SourceNode (Node text PRIMARY KEY);
 CREATE TABLE banner.Section (
     SectionID text PRIMARY KEY, CRN text, GroupCode text, SchoolName text REFERENCES banner.School,
     InstructorFirstName text, InstructorMiddleInitial text, InstructorLastName text, CourseStartDate timestamp,
-    SectionCode text, Node text REFERENCES banner.SourceNode, CourseCode text REFERENCES banner.Course,
+    SectionCode text, Node text, CourseCode text REFERENCES banner.Course,
     Term text REFERENCES banner.Term, SubTerm text REFERENCES banner.SubTerm);
 
 INSERT INTO banner.Term VALUES ('202410', 'Fall 2024'), ('202420', 'Spring 2025'), ('202430', 'Summer 2025');
@@ -18,7 +17,6 @@ INSERT INTO banner.SubTerm VALUES ('10A', 'Fall 2024 Session A', '202410'), ('10
     ('20A', 'Spring 2025 Session A', '202420'), ('20B', 'Spring 2025 Session B', '202420'),
     ('30A', 'Summer 2025 Session A', '202430');
 INSERT INTO banner.School VALUES ('School of Business'), ('School of Education');
-INSERT INTO banner.SourceNode VALUES ('bus'), ('edu');
 INSERT INTO banner.Course VALUES ('ACC101', 'Principles of Accounting'), ('MGT201', 'Organizational Behavior'),
     ('FIN310', 'Corporate Finance'), ('EDU100', 'Foundations of Education'), ('EDU250', 'Classroom Assessment');
 INSERT INTO banner.Section VALUES

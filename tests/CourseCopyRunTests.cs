@@ -14,9 +14,6 @@ namespace CALSARIX.Tests
 {
     // Copy runs through the running site as the seeded course copier, on Banner courses of this test's own
     // (School of Business, 202430/30A); the file, mail and history are checked where the run leaves them.
-    // Runs after the other classes: a new-sections run copies every new section there is, and Mono's WCF
-    // client set-up is not safe to run alongside another.
-    [CollectionDefinition("CourseCopyRuns", DisableParallelization = true), Collection("CourseCopyRuns")]
     public class CourseCopyRunTests
     {
         private static readonly string Var = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../var/"));

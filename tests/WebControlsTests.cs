@@ -20,12 +20,8 @@ namespace CALSARIX.Tests
         public void PanelFillsEachGroupWithItsSsoLinksThatStayTheSameAfterPostBack()
         {
             SiteClient client = new SiteClient();
+            client.SignIn(SiteClient.AdminUser, SiteClient.AdminPassword);
             string page = client.Get(Example);
-            if (client.LastUri.AbsolutePath.EndsWith("/Login.aspx"))
-                page = client.PostBack(client.LastUri.PathAndQuery, page, new Dictionary<string, string>
-                {
-                    { "ctl00$Main$lgnLogin$UserName", "admin@example.com" }, { "ctl00$Main$lgnLogin$Password", "Admin!2008" }, { "ctl00$Main$lgnLogin$LoginButton", "Log In" }
-                });
             string expected = "Courses ssoRequestType=ECollege&ssoAction=Login&partnerId=2&course=ENG101 ssoRequestType=ECollege&ssoAction=Grades&partnerId=2&term=2024FA"
                 + " Library ssoRequestType=Library&ssoAction=Search&partnerId=2&q=history Portal ssoRequestType=Portal&ssoAction=Home&partnerId=1&page=home";
             Assert.Equal(expected, Groups(page));

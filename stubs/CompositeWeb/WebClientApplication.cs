@@ -155,13 +155,4 @@ namespace Microsoft.Practices.CompositeWeb.Web.UI
             base.OnPreInit(e);
         }
     }
-
-    public class UserControl : System.Web.UI.UserControl
-    {
-        protected override void OnInit(EventArgs e)
-        {
-            WebClientApplication.BuildItemWithCurrentContext(this);
-            base.OnInit(e);
-        }
-    }
 }

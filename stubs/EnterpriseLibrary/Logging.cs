@@ -1,7 +1,5 @@
-// Stand-in for Enterprise Library Logging: Logger.Write sends the entry to the trace listeners (the
-// host's log).
+// Stand-in for Enterprise Library Logging: Logger.Write writes the entry to the host's error output (its log).
 using System;
-using System.Diagnostics;
 
 namespace Microsoft.Practices.EnterpriseLibrary.Logging
 {
@@ -9,7 +7,6 @@ namespace Microsoft.Practices.EnterpriseLibrary.Logging
     {
         public static void Write(object message)
         {
-            Trace.WriteLine(String.Format("{0:u} {1}", DateTime.Now, message));
             Console.Error.WriteLine(message);
         }
     }

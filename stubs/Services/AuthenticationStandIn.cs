@@ -94,7 +94,7 @@ namespace StandInServices
                 Identity identity = FindIdentity(user, request.SystemID);
                 if (identity != null && identity.IsLockedOut)
                     return new ValidateUserResponse(null, LoginStatus.AccountLocked);
-                if (identity == null || !identity.ActiveStatus || (request.UserID == 0 && identity.Password != request.Password))
+                if (identity == null || !identity.ActiveStatus || identity.Password != request.Password)
                     return new ValidateUserResponse(null, LoginStatus.InvalidCredentials);
                 identity.LastLoginDate = user.LastActivityDate = DateTime.Now;
                 return new ValidateUserResponse(user, LoginStatus.Success);
@@ -134,30 +134,15 @@ namespace StandInServices
             }
         }
 
+        // No page or job of the site creates alternate identities or changes system user IDs.
         public CreateAlternateIdentityResponse CreateAlternateIdentity(CreateAlternateIdentityRequest request)
         {
-            lock (Data)
-            {
-                User user = FindUser(request.SecurityUserID);
-                if (user == null)
-                    return new CreateAlternateIdentityResponse(null, UserCreateStatus.UserDoesNotExist);
-                if (FindUser(request.UserName, request.SystemID) != null)
-                    return new CreateAlternateIdentityResponse(null, UserCreateStatus.DuplicateUserName);
-                Identity identity = NewIdentity(request.SystemID, request.UserName, request.Password, null, null, request.SystemUserID, request.Institution);
-                user.Identities = user.Identities.Concat(new[] { identity }).ToArray();
-                return new CreateAlternateIdentityResponse(identity, UserCreateStatus.Success);
-            }
+            throw new NotSupportedException();
         }
 
         public UpdateSystemUserIDResponse UpdateSystemUserID(UpdateSystemUserIDRequest request)
         {
-            lock (Data)
-            {
-                Identity identity = FindIdentity(FindUser(request.UserID), request.SystemID);
-                if (identity != null)
-                    identity.SystemUserID = request.SystemUserID;
-                return new UpdateSystemUserIDResponse();
-            }
+            throw new NotSupportedException();
         }
 
         public ChangePasswordResponse ChangePassword(ChangePasswordRequest request)
@@ -263,7 +248,7 @@ namespace StandInServices
         public GetSecurityContextResponse GetSecurityContext(GetSecurityContextRequest request)
         {
             lock (Data)
-                return new GetSecurityContextResponse(Data.SecurityContexts.FirstOrDefault(c => request.ID != 0 ? c.ID == request.ID : c.Name == request.Name));
+                return new GetSecurityContextResponse(Data.SecurityContexts.FirstOrDefault(c => c.ID == request.ID));
         }
 
         public CreateInstitutionResponse CreateInstitution(CreateInstitutionRequest request)

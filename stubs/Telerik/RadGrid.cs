@@ -18,8 +18,8 @@ namespace Telerik.Web.UI
     }
 
     /// <summary>
-    /// Binds itself in PreRender when it needs data (first request, page change, DataSource set),
-    /// after NeedDataSource; otherwise its rows come back from view state. Selection is kept by
+    /// Binds itself in PreRender when it needs data (first request, page change, DataSource set);
+    /// otherwise its rows come back from view state. Selection is kept by
     /// row index, also across re-binds of the same page.
     /// </summary>
     public class RadGrid : CompositeDataBoundControl
@@ -36,8 +36,6 @@ namespace Telerik.Web.UI
         public int PageSize { get { return MasterTableView.PageSize; } set { MasterTableView.PageSize = value; } }
         public event EventHandler SelectedIndexChanged;
         public event GridItemEventHandler ItemDataBound;
-        /// <summary>Raised in PreRender when the grid must bind (first request, page change); the handler sets DataSource.</summary>
-        public event EventHandler NeedDataSource;
 
         public List<GridDataItem> Items { get { EnsureChildControls(); return _items; } }
         public List<GridDataItem> SelectedItems { get { return Items.FindAll(i => i.Selected); } }
@@ -49,16 +47,9 @@ namespace Telerik.Web.UI
 
         protected override void OnPreRender(EventArgs e)
         {
-            if (RequiresDataBinding)
+            if (RequiresDataBinding && DataSource != null)
             {
-                if (NeedDataSource != null)
-                {
-                    NeedDataSource(this, e);
-                }
-                if (DataSource != null)
-                {
-                    DataBind();
-                }
+                DataBind();
             }
             base.OnPreRender(e);
         }
@@ -228,7 +219,7 @@ namespace Telerik.Web.UI
 
         public TableCell this[string uniqueName]
         {
-            get { return Cells[2 + _grid.MasterTableView.Columns.FindIndex(c => c.UniqueName == uniqueName)]; }
+            get { return Cells[2 + _grid.MasterTableView.Columns.FindIndex(c => c is GridBoundColumn && ((GridBoundColumn)c).DataField == uniqueName)]; }
         }
 
         protected override void AddAttributesToRender(HtmlTextWriter writer)
@@ -243,13 +234,10 @@ namespace Telerik.Web.UI
 
     public abstract class GridColumn
     {
-        string _uniqueName;
-
         protected GridColumn() { Visible = true; }
 
         public string HeaderText { get; set; }
         public bool Visible { get; set; }
-        public virtual string UniqueName { get { return _uniqueName; } set { _uniqueName = value; } }
 
         /// <summary>Fills the cell; dataItem is null when the row is rebuilt from view state.</summary>
         internal abstract void InitializeCell(TableCell cell, object dataItem);
@@ -258,7 +246,6 @@ namespace Telerik.Web.UI
     public class GridBoundColumn : GridColumn
     {
         public string DataField { get; set; }
-        public override string UniqueName { get { return base.UniqueName ?? DataField; } set { base.UniqueName = value; } }
 
         internal override void InitializeCell(TableCell cell, object dataItem)
         {
