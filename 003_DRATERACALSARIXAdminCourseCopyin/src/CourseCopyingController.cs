@@ -539,7 +539,8 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying
 
             string sharePathCredentials = Settings.Default.ImpersonationCredentials;
 
-            // With no credentials configured, the file is never written and no error is raised.
+            // With no credentials configured, the file can't be written, so this throws before any
+            // history row or email exists.
             if (!string.IsNullOrEmpty(sharePathCredentials))
             {
                 // Splits into at most three parts, so any "|" after the second one stays in the
@@ -555,11 +556,11 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying
                     {
                         try
                         {
-                            // If Write throws, the writer is not closed, but impersonation is
-                            // still undone by the finally block.
-                            StreamWriter swriter = File.CreateText(fileName);
-                            swriter.Write(sb.ToString());
-                            swriter.Close();
+                            // The writer is closed, and impersonation undone, even if Write throws.
+                            using (StreamWriter swriter = File.CreateText(fileName))
+                            {
+                                swriter.Write(sb.ToString());
+                            }
                         }
                         finally
                         {
@@ -575,6 +576,10 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying
                 {
                     throw new Exception("Security Violation.  Credentials not supplied for Course Copy file output.");
                 }
+            }
+            else
+            {
+                throw new Exception("Security Violation.  Credentials not supplied for Course Copy file output.");
             }
         }
     }

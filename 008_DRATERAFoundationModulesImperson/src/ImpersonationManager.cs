@@ -39,6 +39,9 @@ namespace DRATERA.FoundationModules.Impersonation
 		public static extern bool CloseHandle(IntPtr handle);
 
 
+		[DllImport("kernel32.dll")]
+		private static extern IntPtr LocalFree(IntPtr hMem);
+
 		[DllImport("kernel32.dll",CharSet=CharSet.Auto)]
 		private static extern int FormatMessage(int dwFlags, IntPtr lpSource, 
 			int dwMessageId, int dwLanguageId, out IntPtr MsgBuffer, int nSize, 
@@ -94,6 +97,8 @@ namespace DRATERA.FoundationModules.Impersonation
 										  out msgBuffer,8096, IntPtr.Zero);
 
 			errMsg = Marshal.PtrToStringAuto(msgBuffer);
+			// The system allocated the buffer, so it is freed here.
+			LocalFree(msgBuffer);
 		
 			return  errMsg;
 		}
@@ -106,11 +111,13 @@ namespace DRATERA.FoundationModules.Impersonation
 			// initialize tokens
 			IntPtr impersonatedUserToken  =IntPtr.Zero;
 			WindowsIdentity tempWindowsIdentity = null;
+			// An impersonation still in force is undone first, so its token is closed and not overwritten.
+			UndoImpersonation();
 			// attempt to get a primary token
 			bool retVal = LogonUser(userName, domain, password, (int)this._logonType, (int)this._logonProvider, ref this._primaryToken);
 		
 			// On failure the Win32 code is saved for GetLastError, and false is returned because
-			// _isImpersonated is still unset.
+			// _isImpersonated is unset (any earlier impersonation was undone above).
 			if(retVal == false)
 			{
 				_errorCode =  Marshal.GetLastWin32Error();                
@@ -149,6 +156,19 @@ namespace DRATERA.FoundationModules.Impersonation
 				// Any exception from building the identity or impersonating is reported as false,
 				// with the error code kept for GetLastError.
 				return _isImpersonated;
+			}
+			finally
+			{
+				// The identity holds its own copy of the duplicated token; the primary token is kept
+				// for UndoImpersonation only when impersonation was entered.
+				if(impersonatedUserToken != IntPtr.Zero)
+				{
+					CloseHandle(impersonatedUserToken);
+				}
+				if(this._isImpersonated == false)
+				{
+					CloseHandle(this._primaryToken);
+				}
 			}
 		
 			return _isImpersonated;

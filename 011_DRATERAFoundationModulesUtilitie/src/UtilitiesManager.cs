@@ -28,11 +28,13 @@ namespace DRATERA.FoundationModules.Utilities
             {
                 File.Delete(filePath);
             }
-            FileStream fs = new FileStream(filePath, FileMode.OpenOrCreate);
-            XmlSerializer xs = new XmlSerializer(objectType);
-           
-            xs.Serialize(fs, objectToSerialize);
-            fs.Close();
+            // The stream is closed even when serialization throws, so the file stays free.
+            using (FileStream fs = new FileStream(filePath, FileMode.OpenOrCreate))
+            {
+                XmlSerializer xs = new XmlSerializer(objectType);
+
+                xs.Serialize(fs, objectToSerialize);
+            }
         }
 
         /// <summary>

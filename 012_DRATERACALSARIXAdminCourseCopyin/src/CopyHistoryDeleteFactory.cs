@@ -40,9 +40,8 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying.DataAccess
         {
             switch (dbParameter)
             {
-                // The mapped name keeps the lower-case spelling of the parameter.
                 case "copyHistoryID":
-                    return "copyHistoryID";
+                    return "CopyHistoryID";
                 default:
                     throw new ArgumentException(
                         string.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName),

@@ -46,7 +46,7 @@ namespace DRATERA.CALSARIX.Admin.Messages.DataAccess
          switch (dbParameter)
          {
             case "messageID":
-               return "messageID";
+               return "MessageID";
 
             default:
                throw new ArgumentException(string.Format(System.Globalization.CultureInfo.CurrentCulture, GenericResources.InvalidParameterName, dbParameter), dbParameter);

@@ -94,6 +94,9 @@ namespace DRATERA.CALSARIX.Admin.Messages.DataAccess
                 case @"from":
                     businessEntityProperty = @"From";
                     break;
+                case @"createdby":
+                    businessEntityProperty = @"CreatedBy";
+                    break;
                 default:
                     {
                         string message = string.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName);

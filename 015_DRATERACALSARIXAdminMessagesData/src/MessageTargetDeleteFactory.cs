@@ -29,7 +29,7 @@ namespace DRATERA.CALSARIX.Admin.Messages.DataAccess
             switch (dbParameter)
             {
                 case @"messageTargetID":
-                    businessEntityProperty = @"messageTargetID";
+                    businessEntityProperty = @"MessageTargetID";
                     break;
                 default:
                     {

@@ -65,8 +65,8 @@ namespace DRATERA.CALSARIX.Admin.Messages.DataAccess
 		/// <returns>entity</returns>
 		public string MapDbParameterToBusinessEntityProperty(string dbParameter)
 		{
-			// Only the three input names are mapped. Description and messageTargetID have no
-			// entry, so a validation error naming them throws ArgumentException.
+			// The input names are mapped. The output messageTargetID has no entry, so a
+			// validation error naming it throws ArgumentException.
 			switch (dbParameter)
 			{
 				case "messageID": 
@@ -77,6 +77,9 @@ namespace DRATERA.CALSARIX.Admin.Messages.DataAccess
 
 				case "targetTypeID": 
 					return "TargetTypeID";
+
+				case "description": 
+					return "Description";
 
 				default:
 					throw new ArgumentException(string.Format(System.Globalization.CultureInfo.CurrentCulture, GenericResources.InvalidParameterName, dbParameter), dbParameter);

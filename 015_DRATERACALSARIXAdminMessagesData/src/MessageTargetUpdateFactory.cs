@@ -38,7 +38,7 @@ namespace DRATERA.CALSARIX.Admin.Messages.DataAccess
 
         /// <summary>
         /// Used when the procedure reports a validation error naming a parameter. A name not listed
-        /// here, description included, throws ArgumentException instead of mapping.
+        /// here throws ArgumentException instead of mapping.
         /// </summary>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
@@ -57,6 +57,9 @@ namespace DRATERA.CALSARIX.Admin.Messages.DataAccess
                     break;
                 case @"targetTypeID":
                     businessEntityProperty = @"TargetTypeID";
+                    break;
+                case @"description":
+                    businessEntityProperty = @"Description";
                     break;
                 default:
                     {

@@ -43,8 +43,8 @@ namespace DRATERA.CALSARIX.Admin.Messages.DataAccess
         }
 
         /// <summary>
-        /// Maps error parameter names to Message properties. lastUpdatedBy is not listed, so an
-        /// error naming it throws ArgumentException.
+        /// Maps error parameter names to Message properties. A name not listed throws
+        /// ArgumentException.
         /// </summary>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
@@ -84,6 +84,9 @@ namespace DRATERA.CALSARIX.Admin.Messages.DataAccess
                     break;
                 case @"from":
                     businessEntityProperty = @"From";
+                    break;
+                case @"lastUpdatedBy":
+                    businessEntityProperty = @"LastUpdatedBy";
                     break;
                 default:
                     {

@@ -58,6 +58,15 @@ namespace DRATERA.CALSARIX.Admin.Messages.DataAccess
             SerializationInfo info,
             StreamingContext context) : base(info, context)
         {
+            this.failedField = info.GetString("failedField");
+            this.failureReason = info.GetString("failureReason");
+        }
+
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("failedField", this.failedField);
+            info.AddValue("failureReason", this.failureReason);
         }
     }
 }

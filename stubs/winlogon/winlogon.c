@@ -1,4 +1,4 @@
-/* Stand-in for the Windows logon API (advapi32 LogonUser, DuplicateToken; kernel32 CloseHandle, FormatMessage)
+/* Stand-in for the Windows logon API (advapi32 LogonUser, DuplicateToken; kernel32 CloseHandle, FormatMessage, LocalFree)
    that 008's ImpersonationManager calls: a token is the uid of a local account, which Mono's WindowsIdentity
    impersonates. */
 #include <errno.h>
@@ -36,4 +36,10 @@ int FormatMessage(int flags, void *source, int id, int language, char **buffer, 
 {
     *buffer = malloc(64);
     return snprintf(*buffer, 64, id == ERROR_LOGON_FAILURE ? "The user name or password is incorrect." : "Error %d.", id);
+}
+
+void *LocalFree(void *memory)
+{
+    free(memory);
+    return NULL;
 }
