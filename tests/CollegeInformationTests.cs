@@ -62,5 +62,13 @@ namespace CALSARIX.Tests
             List<IBusinessEntity> tree = Manager.GetCollegeProgramConcentrations(BusinessEntityStructureType.Complex).Single(k => k.Key == "SchoolsComplex").Value;
             Assert.Equal("College of Arts and Sciences,School of Business,School of Nursing and Health", Names(tree));
         }
+
+        [Fact]
+        public void SortingByNamePutsAnEntityWithoutANameFirst()
+        {
+            List<IBusinessEntity> schools = new List<IBusinessEntity> { new SchoolSimple { Name = "Nursing" }, new SchoolSimple(), new SchoolSimple { Name = "Arts" } };
+            schools.Sort(new EntityComparer<IBusinessEntity>("Name"));
+            Assert.Equal(",Arts,Nursing", Names(schools));
+        }
     }
 }

@@ -95,6 +95,8 @@ namespace CALSARIX.Tests
 
             Assert.Equal("/Messages/MessageList.aspx", site.LastUri.PathAndQuery);
             Assert.Null(new MessageRepository("dbConn").GetMessageByMessageID(n));
+            // An old link to the deleted message still opens the list, with no message shown.
+            Assert.Contains("<div id=\"ctl00_Main_divBody\"></div>", site.Get("/Messages/MessageList.aspx?id=" + n));
         }
 
         [Fact]

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
+using DRATERA.Web.Security;
 using Xunit;
 
 namespace CALSARIX.Tests
@@ -50,6 +52,15 @@ namespace CALSARIX.Tests
             string page = Submit(site, site.Get("/ForgotPassword.aspx"), "UserName", "nobody@example.com");
             Assert.Contains("We were unable to access your information.", page);
             Assert.Empty(MailsTo("nobody@example.com", start));
+        }
+
+        [Fact]
+        public void ProviderWithTheDefaultSettingsHandsOutNoPassword()
+        {
+            TestConfig.UseAppConfig();
+            DrateraMembershipProvider provider = new DrateraMembershipProvider();
+            provider.Initialize("DrateraMembershipProvider", new NameValueCollection { { "ApplicationID", "5" } });
+            Assert.Throws<NotSupportedException>(() => provider.GetPassword("copier@example.com", "green"));
         }
     }
 }

@@ -1,15 +1,24 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
+using System.Runtime.Serialization;
 using System.Text.RegularExpressions;
+using DRATERA.Admin.Security.Module.Services;
+using DRATERA.FoundationModules.ProviderServices.Base;
+using DRATERA.Security.DataTypes;
+using Microsoft.Practices.CompositeWeb;
 using Xunit;
+using Proxy = DRATERA.FoundationModules.Authentication.ServiceProxy;
 
 namespace CALSARIX.Tests
 {
     /// <summary>The Security module's pages (~/Security) on the running site, as the administrator.</summary>
     public class SecurityTests
     {
+        private static readonly CompositionContainer Module = TestConfig.LoadModules("~/Security", "Shell", "Security");
+
         private static SiteClient Admin()
         {
             SiteClient client = new SiteClient();
@@ -174,6 +183,40 @@ namespace CALSARIX.Tests
                 copier.Get("/Security/" + Path.GetFileName(file) + "?id=1&securitycontextid=5");
                 Assert.Equal("/Login.aspx", copier.LastUri.AbsolutePath);
             }
+        }
+
+        // The service agents as the module registers them, against the sign-in stand-in.
+        [Fact]
+        public void AgentsHandBackWhatTheServiceCreatedAndChangePasswordsInTheIdentitysContext()
+        {
+            IAdministrationServiceAgent administration = Module.Services.Get<IAdministrationServiceAgent>(true);
+            Institution institution = new Institution { Name = Unique("Institution") };
+            administration.CreateInstitution(institution);
+            Assert.Equal(institution.Name, administration.GetInstitution(institution.ID).Name);
+            SecurityContext context = new SecurityContext { Name = Unique("Context") };
+            administration.CreateSecurityContext(context);
+            Assert.Equal(context.Name, administration.GetSecurityContext(context.ID).Name);
+            DRATERA.Security.DataTypes.Action action = new DRATERA.Security.DataTypes.Action { Name = Unique("Action"), SecurityContextID = context.ID };
+            administration.CreateAction(action);
+            Assert.Equal(action.Name, administration.GetAction(action.ID).Name);
+
+            Identity copier = new Identity { UserName = "copier@example.com", Password = "Copier!2008", SecurityContextId = 5, SystemUserID = 77 };
+            Assert.True(Module.Services.Get<IAuthenticationServiceAgent>(true).UpdatePassword(copier, "Copier!2008"));
+        }
+
+        [Fact]
+        public void UsersKeepTheirIdentitiesThroughTranslationAndSerialization()
+        {
+            IEntityTranslatorService translator = Module.Services.Get<IEntityTranslatorService>(true);
+            Assert.Empty(translator.Translate<User>(new Proxy.User()).Identities);
+            User user = translator.Translate<User>(new Proxy.User { Identities = new[] { new Proxy.Identity { UserName = "ann" } } });
+            Assert.Empty(user.Identities.Single().Roles);
+
+            DataContractSerializer serializer = new DataContractSerializer(typeof(User));
+            MemoryStream stream = new MemoryStream();
+            serializer.WriteObject(stream, user);
+            stream.Position = 0;
+            Assert.Equal("ann", ((User)serializer.ReadObject(stream)).Identities.Single().UserName);
         }
     }
 }

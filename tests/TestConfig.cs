@@ -16,7 +16,8 @@ namespace CALSARIX.Tests
             new ModuleInfo { Name = "Utilities", AssemblyName = "DRATERA.FoundationModules.Utilities" },
             new ModuleInfo { Name = "ProviderServices", AssemblyName = "DRATERA.FoundationModules.CollegeInformation", Dependencies = new[] { "Shell", "Utilities" } },
             new ModuleInfo { Name = "Messages", AssemblyName = "DRATERA.CALSARIX.Admin.Messages", VirtualPath = "~/Messages", Dependencies = new[] { "Shell", "ProviderServices" } },
-            new ModuleInfo { Name = "CourseCopying", AssemblyName = "DRATERA.CALSARIX.Admin.CourseCopying", VirtualPath = "~/CourseCopying", Dependencies = new[] { "Shell" } }
+            new ModuleInfo { Name = "CourseCopying", AssemblyName = "DRATERA.CALSARIX.Admin.CourseCopying", VirtualPath = "~/CourseCopying", Dependencies = new[] { "Shell" } },
+            new ModuleInfo { Name = "Security", AssemblyName = "DRATERA.Admin.Security.Module", VirtualPath = "~/Security", Dependencies = new[] { "Shell" } }
         };
 
         /// <summary>

@@ -23,7 +23,7 @@ namespace CALSARIX.Tests
             client.SignIn(SiteClient.AdminUser, SiteClient.AdminPassword);
             string page = client.Get(Example);
             string expected = "Courses ssoRequestType=ECollege&ssoAction=Login&partnerId=2&course=ENG101 ssoRequestType=ECollege&ssoAction=Grades&partnerId=2&term=2024FA"
-                + " Library ssoRequestType=Library&ssoAction=Search&partnerId=2&q=history Portal ssoRequestType=Portal&ssoAction=Home&partnerId=1&page=home";
+                + " Library ssoRequestType=Library&ssoAction=Search&partnerId=2&q=art+%26+history Portal ssoRequestType=Portal&ssoAction=Home&partnerId=1&page=home";
             Assert.Equal(expected, Groups(page));
             page = client.PostBack(Example, page, new Dictionary<string, string> { { "ctl00$Main$btnPostBack", "Post back" } });
             Assert.Equal(expected, Groups(page));

@@ -21,7 +21,7 @@ namespace CALSARIXCustomControls
 		{
 			get 
 			{
-				return this.SelectedItem.Value.ToString();
+				return this.SelectedValue;
 			}
 			set 
 			{

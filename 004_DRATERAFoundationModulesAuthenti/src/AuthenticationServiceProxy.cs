@@ -11,12 +11,8 @@ public class AuthenticationServiceProxy : ProviderServices.Base.ServiceProxy<IAu
         {
             HttpContext context = HttpContext.Current;
 
-            string forwardedIP = context.Request.ServerVariables.Get("HTTP_X_FORWARDED_FOR");
-
-            if (string.IsNullOrEmpty(forwardedIP))
-                forwardedIP = context.Request.ServerVariables.Get("REMOTE_ADDR");
-
-            request.IPAddress = forwardedIP;
+            // The caller's own address: a forwarded-for header is set by the client and can't be trusted.
+            request.IPAddress = context.Request.ServerVariables.Get("REMOTE_ADDR");
         }
 
         return Service.ValidateUser(request);

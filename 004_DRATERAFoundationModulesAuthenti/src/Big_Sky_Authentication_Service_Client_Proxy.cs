@@ -496,7 +496,7 @@ namespace DRATERA.FoundationModules.Authentication.ServiceProxy.EntityTranslator
             returnValue.LastPasswordChangedDate = value.LastPasswordChangeDate;
             returnValue.Password = value.Password;
 
-            if(value.Roles.Length > 0) {
+            if(value.Roles != null && value.Roles.Length > 0) {
                 returnValue.Roles = new System.Collections.Generic.List<DRATERA.Security.DataTypes.Role>();
                 foreach(Role roleValue in value.Roles) {
                     returnValue.Roles.Add(service.Translate<DRATERA.Security.DataTypes.Role>(roleValue));
@@ -773,7 +773,7 @@ namespace DRATERA.FoundationModules.Authentication.ServiceProxy.EntityTranslator
             returnValue.FirstName = value.FirstName;
             returnValue.ID = value.ID;
 
-            if(value.Identities.Length > 0) {
+            if(value.Identities != null && value.Identities.Length > 0) {
                 returnValue.Identities = new System.Collections.Generic.List<DRATERA.Security.DataTypes.Identity>();
                 foreach(Identity entityValue in value.Identities) {
                     returnValue.Identities.Add(service.Translate<DRATERA.Security.DataTypes.Identity>(entityValue));

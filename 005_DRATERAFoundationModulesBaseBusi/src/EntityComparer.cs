@@ -40,10 +40,15 @@ namespace DRATERA.FoundationModules.Base.Business
             {
                 return 1;
             }
-            IComparable obj1 = m_propertyInfo.GetValue(x, null) as IComparable;
+            object value1 = m_propertyInfo.GetValue(x, null);
+            IComparable obj1 = value1 as IComparable;
             object obj2 = m_propertyInfo.GetValue(y, null);
-            // Only the left value must implement IComparable; a null property value on the left
-            // also lands here and throws.
+            // A null property value sorts first, as a null item does.
+            if (value1 == null)
+            {
+                return obj2 == null ? 0 : -1;
+            }
+            // Only the left value must implement IComparable.
             if (obj1 == null)
             {
                 throw new ArgumentOutOfRangeException("Object does not support IComparable interface");

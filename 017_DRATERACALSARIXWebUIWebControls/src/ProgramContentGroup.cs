@@ -45,7 +45,9 @@ namespace DRATERA.CALSARIX.Web.UI.WebControls
             PlaceHolder phLink = (PlaceHolder)e.Item.FindControl(_lblItemName);
             if (phLink != null)
             {
-                phLink.Controls.Add(_control.Controls[0]);
+                // Adding a control moves it out of the parsed container: every one is taken, none when the link is empty.
+                while (_control.Controls.Count > 0)
+                    phLink.Controls.Add(_control.Controls[0]);
             }
         }
     }

@@ -15,7 +15,8 @@ namespace DRATERA.CALSARIX.Web.UI.WebControls
         private string _panelGroup = string.Empty;
         public string PanelGroup
         {
-            get { return _panelGroup; }
+            // The ID is not yet set when the constructor runs, so the default group is read here.
+            get { return _panelGroup ?? this.ID; }
             set { _panelGroup = value; }
         }
 

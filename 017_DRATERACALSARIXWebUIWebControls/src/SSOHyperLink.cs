@@ -77,7 +77,7 @@ namespace DRATERA.CALSARIX.Web.UI.WebControls
 				StringBuilder strNavigateUrl = new StringBuilder(NavigateUrl);
 				foreach (QueryStringItem item in _queryStringItems)
 				{
-					strNavigateUrl.AppendFormat("&{0}={1}", item.Key, item.Value);
+					strNavigateUrl.AppendFormat("&{0}={1}", item.Key, System.Web.HttpUtility.UrlEncode(item.Value));
 				}
 				NavigateUrl = strNavigateUrl.ToString();
 			}

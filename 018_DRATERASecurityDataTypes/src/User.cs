@@ -128,7 +128,7 @@ namespace DRATERA.Security.DataTypes
                 // User's identities directly.
                 return identities;
             }
-            set { }
+            set { identities = value; }
         }
         /// <summary>
         /// This starts as null on purpose, so the first get creates the list.

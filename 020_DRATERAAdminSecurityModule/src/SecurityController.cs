@@ -331,15 +331,15 @@ namespace DRATERA.Admin.Security.Module
             return _authenticationServiceAgent.CreateUser( user);
         }
         /// <summary>
-        /// Only user name, new password and system user ID are set on the identity; the old
+        /// Only user name, new password and security context are set on the identity; the old
         /// password travels separately.
         /// </summary>
-        public bool UpdatePassword(string userName, string password, string oldPassword, int systemUserId)
+        public bool UpdatePassword(string userName, string password, string oldPassword, int systemID)
         {
             Security.Identity id = new Security.Identity();
             id.UserName = userName;
             id.Password = password;
-            id.SystemUserID = systemUserId;
+            id.SecurityContextId = systemID;
             return  _authenticationServiceAgent.UpdatePassword(id, oldPassword);
 
         }

@@ -21,7 +21,7 @@ namespace DRATERA.CALSARIX.Admin.Web.Examples
             pnlContent.GroupContent = new Dictionary<string, List<ContentItem>>
             {
                 { "Courses", new List<ContentItem> { Link("ECollege", "Login", "My courses", "course=ENG101"), Link("ECollege", "Grades", "My grades", "term=2024FA") } },
-                { "Library", new List<ContentItem> { Link("Library", "Search", "Library search", "q=history") } }
+                { "Library", new List<ContentItem> { Link("Library", "Search", "Library search", "q=art & history") } }
             };
         }
 

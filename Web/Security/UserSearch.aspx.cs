@@ -156,7 +156,6 @@ namespace DRATERA.CALSARIX.Admin.Web.Security
             lblResult.Text = _presenter.ResetPassword(SelectedInstitution(), txtUserName.Text, SystemID) ? "The password was reset." : "The password was not reset.";
         }
 
-        // The presenter's systemUserId goes to the service as the SystemID: the identity's security context.
         protected void btnChangePassword_Click(object sender, EventArgs e)
         {
             lblResult.Text = _presenter.UpdatePassword(txtUserName.Text, txtNewPassword.Text, txtOldPassword.Text, SystemID) ? "The password was changed." : "The password was not changed.";

@@ -182,8 +182,6 @@ namespace Telerik.Web.UI
         internal GridDataItem(RadGrid grid, int index, object dataItem) { _grid = grid; ItemIndex = index; DataItem = dataItem; }
 
         public int ItemIndex { get; private set; }
-        /// <summary>Numbered as Telerik does, where every data row is followed by its edit row: 2, 4, 6, ...</summary>
-        public int RowIndex { get { return 2 * ItemIndex + 2; } }
         public object DataItem { get; private set; }
         int IDataItemContainer.DataItemIndex { get { return ItemIndex; } }
         int IDataItemContainer.DisplayIndex { get { return ItemIndex; } }

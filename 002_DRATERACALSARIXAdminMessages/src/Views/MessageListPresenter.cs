@@ -50,9 +50,10 @@ namespace DRATERA.CALSARIX.Admin.Messages.Views
             int counter;
             if (View.SelectedMessageID != null)
             {
-                // If no message has the selected ID, Find returns null and the Body read below
-                // throws.
+                // If no message has the selected ID (it was deleted), the list is shown as it is.
                 tmpMessage = _messages.Find(IsMessage);
+                if (tmpMessage == null)
+                    return;
                 counter = _messages.IndexOf(tmpMessage);
                 // Integer division already floors, so with PageSize 10 an index of 23 gives page 2
                 // (zero-based).
@@ -76,9 +77,8 @@ namespace DRATERA.CALSARIX.Admin.Messages.Views
 
         protected void MessageGrid_ItemDataBound(object sender, GridItemEventArgs e)
         {
-            // Data rows have even RowIndex values (2, 4, ...), so every data row gets an Edit link
-            // and can be selected.
-            if (e.Item.RowIndex >= 0 && e.Item.RowIndex % 2 == 0)
+            // Every data row (ItemIndex 0, 1, ...) gets an Edit link and can be selected.
+            if (e.Item.ItemIndex >= 0)
             {
                 // Cell 4 holds the message ID, and cell 3 is overwritten with the link to the
                 // detail page in edit mode.

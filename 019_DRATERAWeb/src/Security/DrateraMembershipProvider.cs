@@ -185,6 +185,9 @@ namespace DRATERA.Web.Security
         {
             string retPassword = null;
 
+            if (!EnablePasswordRetrieval)
+                throw new NotSupportedException(DRATERA.Web.Security.Resources.Membership_PasswordRetrieval_not_supported);
+
             DrateraMembershipUser user = GetUser(username, false) as DrateraMembershipUser;
 
             if (user != null)
@@ -195,7 +198,7 @@ namespace DRATERA.Web.Security
                 {
                     if (RequiresQuestionAndAnswer)
                     {
-                        if (identity.HintAnswer.Equals(answer))
+                        if (identity.HintAnswer != null && identity.HintAnswer.Equals(answer))
                         {
                             retPassword = identity.Password;
                         }
@@ -336,7 +339,7 @@ namespace DRATERA.Web.Security
         {
             CreateAlternateIdentityRequest request = new CreateAlternateIdentityRequest();
             CreateAlternateIdentityResponse response = new CreateAlternateIdentityResponse();
-            DrateraMembershipUser user = GetUser(loggedInUserID, true) as DrateraMembershipUser;
+            DrateraMembershipUser user = GetCachedUser(loggedInUserID, true) as DrateraMembershipUser;
             request.SecurityUserID = user.ID;
             request.SystemID = systemID;
             request.UserName = userID;

@@ -106,7 +106,7 @@ namespace DRATERA.Web.Security
         lastLoginDate, //  LastLoginDate
         lastActivityDate,  //lastAtivityDate
         lastPasswordChangedDate,
-        lastLoginDate)
+        lastLockoutDate)
     {
       _firstName = firstName;
       _lastName = lastName;

@@ -10,5 +10,6 @@ namespace DRATERA.Web.Security
         internal const string ApplicationID_not_specified = "The attribute 'ApplicationID' is missing or invalid.";
         internal const string Provider_unrecognized_attribute = "Attribute not recognized '{0}'";
         internal const string PasswordRecovery_RecoveryNotSupported = "Your password cannot be recovered.";
+        internal const string Membership_PasswordRetrieval_not_supported = "This membership provider is not configured to allow password retrieval.";
     }
 }

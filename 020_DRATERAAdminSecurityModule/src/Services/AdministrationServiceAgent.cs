@@ -42,9 +42,10 @@ namespace DRATERA.Admin.Security.Module.Services
             CreateSecurityContextResponse resp = new CreateSecurityContextResponse();
             req.SecurityContext = _translator.Translate<AuthenticationServiceProxy.SecurityContext>(securityContext);
             resp = _proxy.CreateSecurityContext(req);
-            // This assigns only the local parameter, so the caller never sees the created context
-            // returned by the service.
-            securityContext = _translator.Translate<Security.SecurityContext>(resp.SecurityContext);
+            // The caller's context takes the ID and date the service gave the created one.
+            Security.SecurityContext created = _translator.Translate<Security.SecurityContext>(resp.SecurityContext);
+            securityContext.ID = created.ID;
+            securityContext.CreateDate = created.CreateDate;
         }
 
         public List<Security.SecurityContext> GetAllSecurityContexts()
@@ -84,9 +85,10 @@ namespace DRATERA.Admin.Security.Module.Services
             CreateInstitutionResponse resp = new CreateInstitutionResponse();
             req.Institution = _translator.Translate<AuthenticationServiceProxy.Institution>(institution);
             resp = _proxy.CreateInstitution(req);
-            // The translated reply is assigned only to the local parameter and does not reach the
-            // caller.
-            institution = _translator.Translate<Security.Institution>(resp.Institution);
+            // The caller's institution takes the ID and date the service gave the created one.
+            Security.Institution created = _translator.Translate<Security.Institution>(resp.Institution);
+            institution.ID = created.ID;
+            institution.CreateDate = created.CreateDate;
         }
 
         public List<Security.Institution> GetAllInstitutions()
@@ -167,9 +169,10 @@ namespace DRATERA.Admin.Security.Module.Services
             CreateActionResponse resp = new CreateActionResponse();
             req.Action = _translator.Translate<AuthenticationServiceProxy.Action>(action);
             resp = _proxy.CreateAction(req);
-            // The translated reply goes only to the local parameter; the caller's action is
-            // unchanged.
-            action = _translator.Translate<Security.Action>(resp.Action);
+            // The caller's action takes the ID and date the service gave the created one.
+            Security.Action created = _translator.Translate<Security.Action>(resp.Action);
+            action.ID = created.ID;
+            action.CreateDate = created.CreateDate;
         }
 
         public void UpdateAction(Security.Action action)
@@ -200,8 +203,8 @@ namespace DRATERA.Admin.Security.Module.Services
 
             List<Security.User> users = new List<Security.User>();
 
-            // Any service or translation failure yields an empty list, or the users read so far,
-            // with totalRecords set to 0.
+            // A service or translation failure is passed on to the caller, with totalRecords set
+            // to 0.
             try
             {
                 resp = _proxy.FindUsersBySearchCriteria(req);
@@ -214,6 +217,7 @@ namespace DRATERA.Admin.Security.Module.Services
             catch
             {
                 totalRecords = 0;
+                throw;
             }
 
             return users;

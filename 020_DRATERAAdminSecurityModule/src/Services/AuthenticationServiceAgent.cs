@@ -115,9 +115,8 @@ namespace DRATERA.Admin.Security.Module.Services
             ChangePasswordRequest req = new ChangePasswordRequest();
             req.NewPassword = identity.Password;
             req.OldPassword = oldPassword;
-            // SystemID is filled from the identity's SystemUserID, which is the value the
-            // controller passes as systemUserId.
-            req.SystemID = identity.SystemUserID;
+            // SystemID is the identity's security context, as in CreateUser.
+            req.SystemID = identity.SecurityContextId;
             req.UserName = identity.UserName;
             return _proxy.ChangePassword(req).Result;
         }

@@ -79,9 +79,9 @@ namespace DRATERA.Admin.Security.Module.Views
             return _controller.GetAllInstitutions();
         }
 
-        public bool UpdatePassword(string userName, string password, string oldPassword, int systemUserId)
+        public bool UpdatePassword(string userName, string password, string oldPassword, int systemID)
         {
-            return _controller.UpdatePassword(userName, password, oldPassword, systemUserId);
+            return _controller.UpdatePassword(userName, password, oldPassword, systemID);
         }
     }
 }
