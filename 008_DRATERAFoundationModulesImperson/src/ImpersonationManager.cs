@@ -149,12 +149,12 @@ namespace DRATERA.FoundationModules.Impersonation
 					}
 				}
 			}
-			catch(Exception)
+			catch(Exception ex)
 			{                
 				// failure to create duplicate access token
-				_errorCode = Marshal.GetLastWin32Error();   
+				_errorCode = Marshal.GetHRForException(ex);   
 				// Any exception from building the identity or impersonating is reported as false,
-				// with the error code kept for GetLastError.
+				// with its error code kept for GetLastError.
 				return _isImpersonated;
 			}
 			finally
@@ -197,9 +197,9 @@ namespace DRATERA.FoundationModules.Impersonation
 					wasImpersonated      = true;
 				}
 			}
-			catch(Exception)
+			catch(Exception ex)
 			{
-				this._errorCode = Marshal.GetLastWin32Error();
+				this._errorCode = Marshal.GetHRForException(ex);
 			}
 
 			return wasImpersonated;
