@@ -203,22 +203,13 @@ namespace DRATERA.Admin.Security.Module.Services
 
             List<Security.User> users = new List<Security.User>();
 
-            // A service or translation failure is passed on to the caller, with totalRecords set
-            // to 0.
-            try
-            {
-                resp = _proxy.FindUsersBySearchCriteria(req);
-                foreach (AuthenticationServiceProxy.User rec in resp.Users)
-                    users.Add(_translator.Translate<Security.User>(rec));
-                // totalRecords is the full match count from the service, not the size of this
-                // page.
-                totalRecords = resp.TotalRecords;
-            }
-            catch
-            {
-                totalRecords = 0;
-                throw;
-            }
+            // A service or translation failure is passed on to the caller.
+            resp = _proxy.FindUsersBySearchCriteria(req);
+            foreach (AuthenticationServiceProxy.User rec in resp.Users)
+                users.Add(_translator.Translate<Security.User>(rec));
+            // totalRecords is the full match count from the service, not the size of this
+            // page.
+            totalRecords = resp.TotalRecords;
 
             return users;
         }
