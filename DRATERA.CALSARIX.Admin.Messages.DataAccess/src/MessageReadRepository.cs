@@ -127,16 +127,16 @@ namespace DRATERA.CALSARIX.Admin.Messages.DataAccess
             SqlException ex,
             IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // Expects "parameter:reason". A message with no colon makes tokens[1]
                         // throw IndexOutOfRangeException.
                         string[] tokens = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(tokens[0]), tokens[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                     default:
                         throw new RepositoryFailureException(ex);

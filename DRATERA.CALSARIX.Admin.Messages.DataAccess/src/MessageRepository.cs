@@ -145,11 +145,11 @@ namespace DRATERA.CALSARIX.Admin.Messages.DataAccess
             SqlException ex,
             IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // For state 1, the first error's message must read "parameter:reason", for
                         // example "subject:required". A message with no colon makes tokens[1]
                         // throw IndexOutOfRangeException.
@@ -157,7 +157,7 @@ namespace DRATERA.CALSARIX.Admin.Messages.DataAccess
                         // The parameter name is passed through the mapper, so an unknown name
                         // surfaces as ArgumentException rather than as a validation error.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(tokens[0]), tokens[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                     default:
                         throw new RepositoryFailureException(ex);
