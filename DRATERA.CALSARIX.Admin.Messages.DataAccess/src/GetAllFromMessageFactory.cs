@@ -16,72 +16,72 @@ namespace DRATERA.CALSARIX.Admin.Messages.DataAccess
 	{
 		// This reads the same columns as the other Message factories, in a different order. Lookup
 		// is by name, so the order does not matter, but a missing column makes GetOrdinal throw.
-		Message obj = new Message();
+		Message message = new Message();
 		int ordFrom = reader.GetOrdinal("From");
 		if(!reader.IsDBNull( ordFrom))
 		{
-			obj.From = reader.GetString(ordFrom);
+			message.From = reader.GetString(ordFrom);
 		}
 		int ordCreatedDateTime = reader.GetOrdinal("CreatedDateTime");
 		if(!reader.IsDBNull( ordCreatedDateTime))
 		{
-			obj.CreatedDateTime = reader.GetDateTime(ordCreatedDateTime);
+			message.CreatedDateTime = reader.GetDateTime(ordCreatedDateTime);
 		}
 		int ordCreatedBy = reader.GetOrdinal("CreatedBy");
 		if(!reader.IsDBNull( ordCreatedBy))
 		{
-			obj.CreatedBy = reader.GetString(ordCreatedBy);
+			message.CreatedBy = reader.GetString(ordCreatedBy);
 		}
 		int ordLastUpdatedBy = reader.GetOrdinal("LastUpdatedBy");
 		if(!reader.IsDBNull( ordLastUpdatedBy))
 		{
-			obj.LastUpdatedBy = reader.GetString(ordLastUpdatedBy);
+			message.LastUpdatedBy = reader.GetString(ordLastUpdatedBy);
 		}
 		int ordUpdatedDateTime = reader.GetOrdinal("UpdatedDateTime");
 		if(!reader.IsDBNull( ordUpdatedDateTime))
 		{
-			obj.UpdatedDateTime = reader.GetDateTime(ordUpdatedDateTime);
+			message.UpdatedDateTime = reader.GetDateTime(ordUpdatedDateTime);
 		}
 		int ordBody = reader.GetOrdinal("Body");
 		if(!reader.IsDBNull( ordBody))
 		{
-			obj.Body = reader.GetString(ordBody);
+			message.Body = reader.GetString(ordBody);
 		}
 		// A NULL EndDateTime leaves whatever value the Message constructor gave. StartDateTime
 		// below follows the same rule.
 		int ordEndDateTime = reader.GetOrdinal("EndDateTime");
 		if(!reader.IsDBNull( ordEndDateTime))
 		{
-			obj.EndDateTime = reader.GetDateTime(ordEndDateTime);
+			message.EndDateTime = reader.GetDateTime(ordEndDateTime);
 		}
 		int ordMessageID = reader.GetOrdinal("MessageID");
 		if(!reader.IsDBNull( ordMessageID))
 		{
-			obj.MessageID = reader.GetInt32(ordMessageID);
+			message.MessageID = reader.GetInt32(ordMessageID);
 		}
 		// PriorityID and StatusID are read with GetInt32, so those columns must be int. A smallint
 		// or bigint column makes the read throw.
 		int ordPriorityID = reader.GetOrdinal("PriorityID");
 		if(!reader.IsDBNull( ordPriorityID))
 		{
-			obj.PriorityID = reader.GetInt32(ordPriorityID);
+			message.PriorityID = reader.GetInt32(ordPriorityID);
 		}
 		int ordStartDateTime = reader.GetOrdinal("StartDateTime");
 		if(!reader.IsDBNull( ordStartDateTime))
 		{
-			obj.StartDateTime = reader.GetDateTime(ordStartDateTime);
+			message.StartDateTime = reader.GetDateTime(ordStartDateTime);
 		}
 		int ordStatusID = reader.GetOrdinal("StatusID");
 		if(!reader.IsDBNull( ordStatusID))
 		{
-			obj.StatusID = reader.GetInt32(ordStatusID);
+			message.StatusID = reader.GetInt32(ordStatusID);
 		}
 		int ordSubject = reader.GetOrdinal("Subject");
 		if(!reader.IsDBNull( ordSubject))
 		{
-			obj.Subject = reader.GetString(ordSubject);
+			message.Subject = reader.GetString(ordSubject);
 		}
-		return obj;
+		return message;
 	}
    }
 }

@@ -16,29 +16,29 @@ namespace DRATERA.CALSARIX.Admin.Messages.DataAccess
 	{
 		// Columns are read by name, so a missing column makes GetOrdinal throw. A DBNull leaves
 		// the property as the constructor set it.
-		MessageRead obj = new MessageRead();
+		MessageRead messageRead = new MessageRead();
 		int ordReadDateTime = reader.GetOrdinal("ReadDateTime");
 		if(!reader.IsDBNull( ordReadDateTime))
 		{
-			obj.ReadDateTime = reader.GetDateTime(ordReadDateTime);
+			messageRead.ReadDateTime = reader.GetDateTime(ordReadDateTime);
 		}
 		int ordMessageReadID = reader.GetOrdinal("MessageReadID");
 		if(!reader.IsDBNull( ordMessageReadID))
 		{
-			obj.MessageReadID = reader.GetInt32(ordMessageReadID);
+			messageRead.MessageReadID = reader.GetInt32(ordMessageReadID);
 		}
 		int ordMessageID = reader.GetOrdinal("MessageID");
 		if(!reader.IsDBNull( ordMessageID))
 		{
-			obj.MessageID = reader.GetInt32(ordMessageID);
+			messageRead.MessageID = reader.GetInt32(ordMessageID);
 		}
 		int ordCALSARIXUserID = reader.GetOrdinal("CALSARIXUserID");
 		if(!reader.IsDBNull( ordCALSARIXUserID))
 		{
 			// CALSARIXUserID is read as text, so a numeric column makes GetString throw.
-			obj.CALSARIXUserID = reader.GetString(ordCALSARIXUserID);
+			messageRead.CALSARIXUserID = reader.GetString(ordCALSARIXUserID);
 		}
-		return obj;
+		return messageRead;
 	}
    }
 }

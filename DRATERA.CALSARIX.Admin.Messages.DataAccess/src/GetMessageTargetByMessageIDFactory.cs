@@ -17,35 +17,35 @@ namespace DRATERA.CALSARIX.Admin.Messages.DataAccess
 		// Columns are looked up by name, so their order in the result set does not matter. A
 		// missing column makes GetOrdinal throw, and a DBNull leaves the property as the
 		// constructor set it.
-		MessageTarget obj = new MessageTarget();
+		MessageTarget messageTarget = new MessageTarget();
 		int ordTargetTypeID = reader.GetOrdinal("TargetTypeID");
 		if(!reader.IsDBNull( ordTargetTypeID))
 		{
-			obj.TargetTypeID = reader.GetInt32(ordTargetTypeID);
+			messageTarget.TargetTypeID = reader.GetInt32(ordTargetTypeID);
 		}
 		int ordTargetID = reader.GetOrdinal("TargetID");
 		if(!reader.IsDBNull( ordTargetID))
 		{
 			// TargetID is read as text, so the column must be a character type or GetString
 			// throws.
-			obj.TargetID = reader.GetString(ordTargetID);
+			messageTarget.TargetID = reader.GetString(ordTargetID);
 		}
 		int ordMessageTargetID = reader.GetOrdinal("MessageTargetID");
 		if(!reader.IsDBNull( ordMessageTargetID))
 		{
-			obj.MessageTargetID = reader.GetInt32(ordMessageTargetID);
+			messageTarget.MessageTargetID = reader.GetInt32(ordMessageTargetID);
 		}
 		int ordMessageID = reader.GetOrdinal("MessageID");
 		if(!reader.IsDBNull( ordMessageID))
 		{
-			obj.MessageID = reader.GetInt32(ordMessageID);
+			messageTarget.MessageID = reader.GetInt32(ordMessageID);
 		}
 		int ordDescription = reader.GetOrdinal("Description");
 		if(!reader.IsDBNull( ordDescription))
 		{
-			obj.Description = reader.GetString(ordDescription);
+			messageTarget.Description = reader.GetString(ordDescription);
 		}
-		return obj;
+		return messageTarget;
 	}
    }
 }

@@ -17,21 +17,21 @@ namespace DRATERA.CALSARIX.Admin.Messages.DataAccess
 	{
 		// These columns and types match GetMessageByMessageIDFactory, so a change to the Message
 		// columns needs to be made in both. A missing column makes GetOrdinal throw.
-		Message obj = new Message();
+		Message message = new Message();
 		int ordFrom = reader.GetOrdinal("From");
 		if(!reader.IsDBNull( ordFrom))
 		{
-			obj.From = reader.GetString(ordFrom);
+			message.From = reader.GetString(ordFrom);
 		}
 		int ordSubject = reader.GetOrdinal("Subject");
 		if(!reader.IsDBNull( ordSubject))
 		{
-			obj.Subject = reader.GetString(ordSubject);
+			message.Subject = reader.GetString(ordSubject);
 		}
 		int ordStatusID = reader.GetOrdinal("StatusID");
 		if(!reader.IsDBNull( ordStatusID))
 		{
-			obj.StatusID = reader.GetInt32(ordStatusID);
+			message.StatusID = reader.GetInt32(ordStatusID);
 		}
 		// A NULL StartDateTime leaves whatever value the Message constructor gave, and callers
 		// cannot tell that apart from a stored value.
@@ -41,18 +41,18 @@ namespace DRATERA.CALSARIX.Admin.Messages.DataAccess
 		{
 			if(!reader.IsDBNull( ordStartDateTime))
 			{
-				obj.StartDateTime = reader.GetDateTime(ordStartDateTime);
+				message.StartDateTime = reader.GetDateTime(ordStartDateTime);
 			}
 		}
 		int ordPriorityID = reader.GetOrdinal("PriorityID");
 		if(!reader.IsDBNull( ordPriorityID))
 		{
-			obj.PriorityID = reader.GetInt32(ordPriorityID);
+			message.PriorityID = reader.GetInt32(ordPriorityID);
 		}
 		int ordMessageID = reader.GetOrdinal("MessageID");
 		if(!reader.IsDBNull( ordMessageID))
 		{
-			obj.MessageID = reader.GetInt32(ordMessageID);
+			message.MessageID = reader.GetInt32(ordMessageID);
 		}
 		// The same rule applies to EndDateTime: NULL keeps the constructor's value.
 		int ordEndDateTime = reader.GetOrdinal("EndDateTime");
@@ -61,37 +61,37 @@ namespace DRATERA.CALSARIX.Admin.Messages.DataAccess
 		{
 			if(!reader.IsDBNull( ordEndDateTime))
 			{
-				obj.EndDateTime = reader.GetDateTime(ordEndDateTime);
+				message.EndDateTime = reader.GetDateTime(ordEndDateTime);
 			}
 		}
 		int ordBody = reader.GetOrdinal("Body");
 		if(!reader.IsDBNull( ordBody))
 		{
-			obj.Body = reader.GetString(ordBody);
+			message.Body = reader.GetString(ordBody);
 		}
 		// CreatedDateTime and UpdatedDateTime are read with GetDateTime, so those columns must be
 		// date types.
 		int ordCreatedDateTime = reader.GetOrdinal("CreatedDateTime");
 		if(!reader.IsDBNull( ordCreatedDateTime))
 		{
-			obj.CreatedDateTime = reader.GetDateTime(ordCreatedDateTime);
+			message.CreatedDateTime = reader.GetDateTime(ordCreatedDateTime);
 		}
 		int ordCreatedBy = reader.GetOrdinal("CreatedBy");
 		if(!reader.IsDBNull( ordCreatedBy))
 		{
-			obj.CreatedBy = reader.GetString(ordCreatedBy);
+			message.CreatedBy = reader.GetString(ordCreatedBy);
 		}
 		int ordLastUpdatedBy = reader.GetOrdinal("LastUpdatedBy");
 		if(!reader.IsDBNull( ordLastUpdatedBy))
 		{
-			obj.LastUpdatedBy = reader.GetString(ordLastUpdatedBy);
+			message.LastUpdatedBy = reader.GetString(ordLastUpdatedBy);
 		}
 		int ordUpdatedDateTime = reader.GetOrdinal("UpdatedDateTime");
 		if(!reader.IsDBNull( ordUpdatedDateTime))
 		{
-			obj.UpdatedDateTime = reader.GetDateTime(ordUpdatedDateTime);
+			message.UpdatedDateTime = reader.GetDateTime(ordUpdatedDateTime);
 		}
-		return obj;
+		return message;
 	}
    }
 }
