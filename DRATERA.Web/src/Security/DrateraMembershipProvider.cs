@@ -49,12 +49,8 @@ namespace DRATERA.Web.Security
         {
             get
             {
-                DrateraMembershipUser retValue = null;
-
                 //first see if there is a cached logged in user
-                retValue = GetCachedUser(HttpContext.Current.User.Identity.Name, false) as DrateraMembershipUser;
-
-                return retValue;
+                return GetCachedUser(HttpContext.Current.User.Identity.Name, false) as DrateraMembershipUser;
             }
         }
 
@@ -214,10 +210,7 @@ namespace DRATERA.Web.Security
 
         public override MembershipUser GetUser(string username, bool userIsOnline)
         {
-            DrateraMembershipUser retUser = null;
-
-            retUser = GetUser(username, _appID, userIsOnline) as DrateraMembershipUser;
-            return retUser;
+            return GetUser(username, _appID, userIsOnline);
         }
 
         private MembershipUser GetCachedUser(string username, bool userIsOnline)
@@ -409,7 +402,7 @@ namespace DRATERA.Web.Security
         {
             DrateraMembershipUser user = GetUser(userName, _appID, false) as DrateraMembershipUser;
 
-            return user != null ? true : false;
+            return user != null;
         }
 
         private DRATERA.Security.DataTypes.Identity TranslateAlternateID(DRATERA.FoundationModules.Authentication.ServiceProxy.Identity from)

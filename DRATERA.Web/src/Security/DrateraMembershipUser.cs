@@ -96,7 +96,7 @@ namespace DRATERA.Web.Security
       : base(
         providerName,
         name,          // Username.
-        (object)null,             // ProviderUserKey
+        null,             // ProviderUserKey
         email,        //EmailAddress
         passwordQuestion,
         null,           // Comment
