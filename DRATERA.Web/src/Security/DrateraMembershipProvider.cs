@@ -346,7 +346,7 @@ namespace DRATERA.Web.Security
                     user.Identities = new List<Identity>();
                 }
 
-                user.Identities.Add(TranslateAlternateID(response.AlternateIdentity));
+                user.Identities.Add(TranslateIdentity(response.AlternateIdentity));
             }
         }
 
@@ -405,7 +405,7 @@ namespace DRATERA.Web.Security
             return user != null;
         }
 
-        private DRATERA.Security.DataTypes.Identity TranslateAlternateID(DRATERA.FoundationModules.Authentication.ServiceProxy.Identity from)
+        private DRATERA.Security.DataTypes.Identity TranslateIdentity(DRATERA.FoundationModules.Authentication.ServiceProxy.Identity from)
         {
             DRATERA.Security.DataTypes.Identity to = new DRATERA.Security.DataTypes.Identity();
             to.ActiveStatus = from.ActiveStatus;
@@ -449,7 +449,7 @@ namespace DRATERA.Web.Security
 
                 foreach (DRATERA.FoundationModules.Authentication.ServiceProxy.Identity ident in user.Identities)
                 {
-                    Identity newIdentity = TranslateAlternateID(ident);
+                    Identity newIdentity = TranslateIdentity(ident);
                     identities.Add(newIdentity);
 
                     if (newIdentity.SecurityContextId == systemID)

@@ -37,8 +37,8 @@ namespace DRATERA.Web.UI.WebControls
                 }
                 else
                 {
-                    PropertyInfo _questionInfo = this.GetType().BaseType.GetProperty("Question");
-                    _questionInfo.SetValue(this, user.PasswordQuestion, null);
+                    PropertyInfo questionInfo = this.GetType().BaseType.GetProperty("Question");
+                    questionInfo.SetValue(this, user.PasswordQuestion, null);
                     if (string.IsNullOrEmpty(this.Question))
                     {
                         this.SetFailureTextLabel(questionContainer, this.GeneralFailureText);
@@ -48,7 +48,7 @@ namespace DRATERA.Web.UI.WebControls
                         LoginCancelEventArgs args = new LoginCancelEventArgs();
                         if (!args.Cancel)
                         {
-                            string answerInternal = this.Answer;
+                            string answer = this.Answer;
                             string password = null;
                             string email = user.Email;
                             if (string.IsNullOrEmpty(email))
@@ -60,12 +60,12 @@ namespace DRATERA.Web.UI.WebControls
 
                                 if (provider.EnablePasswordRetrieval)
                                 {
-                                    password = user.GetPassword(answerInternal);
+                                    password = user.GetPassword(answer);
 
                                 }
                                 else if (provider.EnablePasswordReset)
                                 {
-                                    password = user.ResetPassword(answerInternal);
+                                    password = user.ResetPassword(answer);
 
 
                                 }
@@ -84,8 +84,8 @@ namespace DRATERA.Web.UI.WebControls
                                 else
                                 {
                                     this.SendEmail(provider, user, password);
-                                    FieldInfo _currentStepInfo = this.GetType().BaseType.GetField("_currentStep", BindingFlags.NonPublic | BindingFlags.Instance);
-                                    _currentStepInfo.SetValue(this, 2);
+                                    FieldInfo currentStepInfo = this.GetType().BaseType.GetField("_currentStep", BindingFlags.NonPublic | BindingFlags.Instance);
+                                    currentStepInfo.SetValue(this, 2);
                                 }
 
                             }
@@ -117,16 +117,16 @@ namespace DRATERA.Web.UI.WebControls
 
                     if (provider.RequiresQuestionAndAnswer)
                     {
-                        PropertyInfo _questionInfo = this.GetType().BaseType.GetProperty("Question");
-                        _questionInfo.SetValue(this, user.PasswordQuestion, null);
+                        PropertyInfo questionInfo = this.GetType().BaseType.GetProperty("Question");
+                        questionInfo.SetValue(this, user.PasswordQuestion, null);
                         if (string.IsNullOrEmpty(this.Question))
                         {
                             this.SetFailureTextLabel(userNameContainer, this.GeneralFailureText);
                         }
                         else
                         {
-                            FieldInfo _currentStepInfo = this.GetType().BaseType.GetField("_currentStep", BindingFlags.NonPublic | BindingFlags.Instance);
-                            _currentStepInfo.SetValue(this, 1);
+                            FieldInfo currentStepInfo = this.GetType().BaseType.GetField("_currentStep", BindingFlags.NonPublic | BindingFlags.Instance);
+                            currentStepInfo.SetValue(this, 1);
                         }
                     }
                     else
@@ -159,8 +159,8 @@ namespace DRATERA.Web.UI.WebControls
                             if (password != null)
                             {
                                 this.SendEmail(provider, user, password);
-                                FieldInfo _currentStepInfo = this.GetType().BaseType.GetField("_currentStep", BindingFlags.NonPublic | BindingFlags.Instance);
-                                _currentStepInfo.SetValue(this, 2);
+                                FieldInfo currentStepInfo = this.GetType().BaseType.GetField("_currentStep", BindingFlags.NonPublic | BindingFlags.Instance);
+                                currentStepInfo.SetValue(this, 2);
                             }
                             else
                             {
