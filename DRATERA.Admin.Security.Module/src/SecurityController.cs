@@ -117,29 +117,28 @@ namespace DRATERA.Admin.Security.Module
         /// <summary>
         /// Asks the Service Layer to Create an Institution.
         /// </summary>
-        public virtual void CreateInstitution(Security.Institution user)
+        public virtual void CreateInstitution(Security.Institution institution)
         {
-            // The parameter holds an institution despite its name.
-            user.CreateOperator = Thread.CurrentPrincipal.Identity.Name;
-            _administrationServiceAgent.CreateInstitution(user);
+            institution.CreateOperator = Thread.CurrentPrincipal.Identity.Name;
+            _administrationServiceAgent.CreateInstitution(institution);
             Redirect(Constants.URLS.InstitutionList);
         }
 
         /// <summary>
         /// Asks the Service Layer to Delete an Institution.
         /// </summary>
-        public virtual void DeleteInstitution(Security.Institution user)
+        public virtual void DeleteInstitution(Security.Institution institution)
         {
-            _administrationServiceAgent.DeleteInstitution(user);
+            _administrationServiceAgent.DeleteInstitution(institution);
         }
 
         /// <summary>
         /// Asks the Service Layer to Update an Institution.
         /// </summary>
-        public virtual void UpdateInstitution(Security.Institution user)
+        public virtual void UpdateInstitution(Security.Institution institution)
         {
-            user.UpdateOperator = Thread.CurrentPrincipal.Identity.Name;
-            _administrationServiceAgent.UpdateInstitution(user);
+            institution.UpdateOperator = Thread.CurrentPrincipal.Identity.Name;
+            _administrationServiceAgent.UpdateInstitution(institution);
             Redirect(Constants.URLS.InstitutionList);
         }
 
@@ -260,7 +259,7 @@ namespace DRATERA.Admin.Security.Module
         /// <summary>
         /// Gets the List of Users matching the search criteria.
         /// </summary>
-        public virtual List<Security.User> FindUsersBySeachCriteria(Security.UserSearchCriteria criteria, int startRowIndex, int maximumRows, out int totalRecords)
+        public virtual List<Security.User> FindUsersBySearchCriteria(Security.UserSearchCriteria criteria, int startRowIndex, int maximumRows, out int totalRecords)
         {
             // The search agent returns an empty list and a total of 0 when the service call fails.
             return _administrationServiceAgent.FindUsersBySearchCriteria(criteria, startRowIndex, maximumRows, out totalRecords);
@@ -305,20 +304,20 @@ namespace DRATERA.Admin.Security.Module
         public bool UpdateSecurityIdentity(Security.Institution institution, int userID, int systemUserId, int systemID, bool active, string hint, string hintAnswer, 
             bool isLockedOut, string userName, string updateOperator)
         {
-            Security.Identity id = new Security.Identity();
+            Security.Identity identity = new Security.Identity();
 
-            id.ActiveStatus = active;
-            id.Institution = institution;
-            id.SystemUserID = systemUserId;
-            id.Hint = hint;
-            id.HintAnswer = hintAnswer;
-            id.UpdateOperator = updateOperator;
-            id.IsLockedOut = isLockedOut;
-            id.SecurityContextId = systemID;
-            id.UserName = userName;
+            identity.ActiveStatus = active;
+            identity.Institution = institution;
+            identity.SystemUserID = systemUserId;
+            identity.Hint = hint;
+            identity.HintAnswer = hintAnswer;
+            identity.UpdateOperator = updateOperator;
+            identity.IsLockedOut = isLockedOut;
+            identity.SecurityContextId = systemID;
+            identity.UserName = userName;
 
             // Returns false on any service failure, since the agent swallows the exception.
-            return _authenticationServiceAgent.UpdateIdentity(userID, id);
+            return _authenticationServiceAgent.UpdateIdentity(userID, identity);
         }
 
         /// <summary>
@@ -336,11 +335,11 @@ namespace DRATERA.Admin.Security.Module
         /// </summary>
         public bool UpdatePassword(string userName, string password, string oldPassword, int systemID)
         {
-            Security.Identity id = new Security.Identity();
-            id.UserName = userName;
-            id.Password = password;
-            id.SecurityContextId = systemID;
-            return  _authenticationServiceAgent.UpdatePassword(id, oldPassword);
+            Security.Identity identity = new Security.Identity();
+            identity.UserName = userName;
+            identity.Password = password;
+            identity.SecurityContextId = systemID;
+            return  _authenticationServiceAgent.UpdatePassword(identity, oldPassword);
 
         }
     }

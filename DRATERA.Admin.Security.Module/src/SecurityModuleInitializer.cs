@@ -67,10 +67,10 @@ namespace DRATERA.Admin.Security.Module
           System.Configuration.Configuration moduleConfiguration)
         {
             // Register the authorization rules found in the module configuration
-            IAuthorizationRulesService rule = services.Get<IAuthorizationRulesService>(); 
+            IAuthorizationRulesService authorizationRulesService = services.Get<IAuthorizationRulesService>(); 
             // With no authorization service present, no rules are registered and pages are not
             // protected by these rules.
-            if (rule != null)
+            if (authorizationRulesService != null)
             {
                 // A missing or wrongly typed section gives null through as, and then no rules are
                 // registered.
@@ -80,7 +80,7 @@ namespace DRATERA.Admin.Security.Module
                     foreach (AuthorizationRuleElement element in authSection.ModuleRules)
                     {
                         // Each configured page path is tied to its named rule.
-                        rule.RegisterAuthorizationRule(element.AbsolutePath, element.RuleName);
+                        authorizationRulesService.RegisterAuthorizationRule(element.AbsolutePath, element.RuleName);
                     }
                 }
             }

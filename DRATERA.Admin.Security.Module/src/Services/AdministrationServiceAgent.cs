@@ -52,15 +52,15 @@ namespace DRATERA.Admin.Security.Module.Services
         {
             GetAllSecurityContextsRequest req = new GetAllSecurityContextsRequest();
             GetAllSecurityContextsResponse resp = new GetAllSecurityContextsResponse();
-            List<Security.SecurityContext> l = new List<Security.SecurityContext>();
+            List<Security.SecurityContext> securityContexts = new List<Security.SecurityContext>();
 
             resp = _proxy.GetAllSecurityContexts(req);
             
             // The loop expects a non-null SecurityContexts array in the reply.
             foreach( AuthenticationServiceProxy.SecurityContext rec in resp.SecurityContexts)
-                l.Add( _translator.Translate<Security.SecurityContext>(rec));
+                securityContexts.Add( _translator.Translate<Security.SecurityContext>(rec));
 
-            return l;
+            return securityContexts;
         }
 
         public void DeleteSecurityContext(Security.SecurityContext securityContext)
@@ -95,14 +95,14 @@ namespace DRATERA.Admin.Security.Module.Services
         {
             GetAllInstitutionsRequest req = new GetAllInstitutionsRequest();
             GetAllInstitutionsResponse resp = new GetAllInstitutionsResponse();
-            List<Security.Institution> l = new List<Security.Institution>();
+            List<Security.Institution> institutions = new List<Security.Institution>();
 
             resp = _proxy.GetAllInstitutions(req);
             
             foreach( AuthenticationServiceProxy.Institution rec in resp.Institutions)
-                l.Add( _translator.Translate<Security.Institution>(rec));
+                institutions.Add( _translator.Translate<Security.Institution>(rec));
 
-            return l;
+            return institutions;
         }
 
         public void DeleteInstitution(Security.Institution institution)
@@ -143,16 +143,16 @@ namespace DRATERA.Admin.Security.Module.Services
         {
             GetActionsRequest req = new GetActionsRequest();
             GetActionsResponse resp = new GetActionsResponse();
-            List<Security.Action> l = new List<Security.Action>();
+            List<Security.Action> actions = new List<Security.Action>();
 
             req.SecurityContextID = securityContextID;
             
             resp = _proxy.GetActions(req);
 
             foreach (AuthenticationServiceProxy.Action rec in resp.Actions)
-                l.Add(_translator.Translate<Security.Action>(rec));
+                actions.Add(_translator.Translate<Security.Action>(rec));
 
-            return l;
+            return actions;
         }
 
         public void DeleteAction(Security.Action action)

@@ -23,7 +23,7 @@ namespace DRATERA.Admin.Security.Module.Views
             // The controller fills this out parameter with the total match count across all pages,
             // not just this page.
             int totalUsers = 0;
-            View.Users = _controller.FindUsersBySeachCriteria(criteria, pageIndex, pageSize, out totalUsers);
+            View.Users = _controller.FindUsersBySearchCriteria(criteria, pageIndex, pageSize, out totalUsers);
             // The view needs the overall total, such as 45 matches shown 10 per page as 5 pages,
             // to build its pager.
             View.TotalUsersCount = totalUsers;
@@ -36,7 +36,7 @@ namespace DRATERA.Admin.Security.Module.Views
         public List<User> FindUsersBySearchCriteria(UserSearchCriteria criteria, int pageIndex, int pagesize)
         {
             int totalUsers = 0;
-            return _controller.FindUsersBySeachCriteria(criteria, pageIndex, pagesize, out totalUsers);
+            return _controller.FindUsersBySearchCriteria(criteria, pageIndex, pagesize, out totalUsers);
         }
 
         public void OnDetailSelecting(int userId)
