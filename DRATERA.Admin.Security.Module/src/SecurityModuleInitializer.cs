@@ -30,7 +30,7 @@ namespace DRATERA.Admin.Security.Module
             RegisterSiteMapInformation(moduleContainer.Services.Get<ISiteMapBuilderService>(true));
             // Translators are registered when the module loads, because every service agent call
             // depends on them.
-            RegisterTranslators((IEntityTranslatorService)moduleContainer.Services.Get<IEntityTranslatorService>(true));           
+            RegisterTranslators(moduleContainer.Services.Get<IEntityTranslatorService>(true));           
         }
 
         protected virtual void AddGlobalServices(IServiceCollection globalServices)
