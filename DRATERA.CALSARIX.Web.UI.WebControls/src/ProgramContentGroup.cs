@@ -8,11 +8,11 @@ namespace DRATERA.CALSARIX.Web.UI.WebControls
     public class ProgramContentGroup : Repeater
     {
 
-        private string _lblItemName = "phLink";
+        private string _itemControlName = "phLink";
         public string ItemControlName
         {
-            get { return _lblItemName; }
-            set { _lblItemName = value; }
+            get { return _itemControlName; }
+            set { _itemControlName = value; }
         }
 
         private string _programName = string.Empty;
@@ -41,13 +41,13 @@ namespace DRATERA.CALSARIX.Web.UI.WebControls
             string markup = "<%@ Control LinePragmas='false' %><%@ Register Assembly='DRATERA.CALSARIX.Web.UI.WebControls' Namespace='DRATERA.CALSARIX.Web.UI.WebControls' TagPrefix='cc' %>";
             markup += ci.Link;
 
-            Control _control = Page.ParseControl(markup);
-            PlaceHolder phLink = (PlaceHolder)e.Item.FindControl(_lblItemName);
+            Control parsedControl = Page.ParseControl(markup);
+            PlaceHolder phLink = (PlaceHolder)e.Item.FindControl(_itemControlName);
             if (phLink != null)
             {
                 // Adding a control moves it out of the parsed container: every one is taken, none when the link is empty.
-                while (_control.Controls.Count > 0)
-                    phLink.Controls.Add(_control.Controls[0]);
+                while (parsedControl.Controls.Count > 0)
+                    phLink.Controls.Add(parsedControl.Controls[0]);
             }
         }
     }

@@ -25,12 +25,12 @@ namespace DRATERA.CALSARIX.Web.UI.WebControls
         {
             get
             {
-                List<string> _groupNames = new List<string>();
+                List<string> groupNames = new List<string>();
                 foreach (ProgramContentGroup pcg in _programContentGroups)
                 {
-                    _groupNames.Add(pcg.GroupName);
+                    groupNames.Add(pcg.GroupName);
                 }
-                return _groupNames;
+                return groupNames;
             }
         }
 
@@ -38,11 +38,11 @@ namespace DRATERA.CALSARIX.Web.UI.WebControls
         {
             set
             {
-                ObjectContainerDataSource _dataSource = null;
+                ObjectContainerDataSource dataSource = null;
                 foreach (ProgramContentGroup pcg in _programContentGroups)
                 {
-                    _dataSource = (ObjectContainerDataSource)pcg.Parent.FindControl(pcg.DataSourceID);
-                    _dataSource.DataSource = value[pcg.GroupName];
+                    dataSource = (ObjectContainerDataSource)pcg.Parent.FindControl(pcg.DataSourceID);
+                    dataSource.DataSource = value[pcg.GroupName];
                 }
             }
 
@@ -66,9 +66,9 @@ namespace DRATERA.CALSARIX.Web.UI.WebControls
 
         public void Build(string virtualPath)
         {
-            Control _control = this.Page.LoadControl(virtualPath);
-            this.Controls.Add(_control);
-            foreach (Control c in _control.Controls)
+            Control loadedControl = this.Page.LoadControl(virtualPath);
+            this.Controls.Add(loadedControl);
+            foreach (Control c in loadedControl.Controls)
             {
                 if (c is ProgramContentGroup)
                 {
