@@ -47,14 +47,14 @@ namespace DRATERA.CALSARIX.Admin.Messages.BusinessEntities
             // The setter throws the value away so the property can still be written, for example
             // when the object is filled back from serialized data; the text always comes from
             // StatusID.
-            set { string s = value; }
+            set { }
         }
 
         public string PriorityText
         {
             // Returns null for an ID with no MessagePriority member, such as 0.
             get { return Enum.GetName(typeof(MessagePriority), PriorityID); }
-            set { string s = value; }
+            set { }
         }
         /// <summary>
         /// Builds an HTML sentence from the targets. Targets of one type are joined with "or", and
