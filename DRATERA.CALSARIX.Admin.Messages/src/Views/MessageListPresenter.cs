@@ -46,19 +46,19 @@ namespace DRATERA.CALSARIX.Admin.Messages.Views
 
         private void GetCurrentMessagePage()
         {
-            Message tmpMessage;
-            int counter;
+            Message selectedMessage;
+            int messageIndex;
             if (View.SelectedMessageID != null)
             {
                 // If no message has the selected ID (it was deleted), the list is shown as it is.
-                tmpMessage = _messages.Find(IsMessage);
-                if (tmpMessage == null)
+                selectedMessage = _messages.Find(IsMessage);
+                if (selectedMessage == null)
                     return;
-                counter = _messages.IndexOf(tmpMessage);
+                messageIndex = _messages.IndexOf(selectedMessage);
                 // Integer division already floors, so with PageSize 10 an index of 23 gives page 2
                 // (zero-based).
-                View.MessageGrid.MasterTableView.CurrentPageIndex = Convert.ToInt32(Math.Floor((double)(counter / View.MessageGrid.MasterTableView.PageSize)));
-                View.MessageBody.InnerHtml = tmpMessage.Body;
+                View.MessageGrid.MasterTableView.CurrentPageIndex = Convert.ToInt32(Math.Floor((double)(messageIndex / View.MessageGrid.MasterTableView.PageSize)));
+                View.MessageBody.InnerHtml = selectedMessage.Body;
             }
         }
 
