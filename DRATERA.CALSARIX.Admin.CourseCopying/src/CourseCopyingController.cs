@@ -432,9 +432,9 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying
                 // on the order sections are processed.
                 OutputItemByGroupCodeFinder finder = new OutputItemByGroupCodeFinder(section.GroupCode);
 
-                OutputItem grupeItem = items.Find(finder.Test);
+                OutputItem groupItem = items.Find(finder.Test);
 
-                if (grupeItem == null)
+                if (groupItem == null)
                 {
                     item = new OutputItem();
 
@@ -455,29 +455,29 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying
                 {
                     // Example: a first row ColI "ABC101-01" plus section 02 of XYZ200 becomes
                     // "ABC101-01/XYZ200-02".
-                    grupeItem.ColI = string.Format("{0}/{1}-{2}", grupeItem.ColI, course.CourseCode, section.SectionCode);
+                    groupItem.ColI = string.Format("{0}/{1}-{2}", groupItem.ColI, course.CourseCode, section.SectionCode);
                     // Calls Equals on ColL, ColN and ColO, so those must start as "" rather than
                     // null on a new OutputItem.
-                    if (grupeItem.ColL.Equals(""))
+                    if (groupItem.ColL.Equals(""))
                     {
-                        grupeItem.ColL = string.Format("{0}-{1}-{2}", section.CRN, section.SectionTerm.TermName, section.GroupCode);
+                        groupItem.ColL = string.Format("{0}-{1}-{2}", section.CRN, section.SectionTerm.TermName, section.GroupCode);
                     }
-                    else if (grupeItem.ColN.Equals(""))
+                    else if (groupItem.ColN.Equals(""))
                     {
-                        grupeItem.ColN = string.Format("{0}-{1}-{2}", section.CRN, section.SectionTerm.TermName, section.GroupCode);
+                        groupItem.ColN = string.Format("{0}-{1}-{2}", section.CRN, section.SectionTerm.TermName, section.GroupCode);
                     }
-                    else if (grupeItem.ColO.Equals(""))
+                    else if (groupItem.ColO.Equals(""))
                     {
-                        grupeItem.ColO = string.Format("{0}-{1}-{2}", section.CRN, section.SectionTerm.TermName, section.GroupCode);
+                        groupItem.ColO = string.Format("{0}-{1}-{2}", section.CRN, section.SectionTerm.TermName, section.GroupCode);
                     }
                     else
                     {
                         //out of columns, just over write in the last one
-                        grupeItem.ColP = string.Format("{0}-{1}-{2}", section.CRN, section.SectionTerm.TermName, section.GroupCode);
+                        groupItem.ColP = string.Format("{0}-{1}-{2}", section.CRN, section.SectionTerm.TermName, section.GroupCode);
                     }
                     // ColR is rebuilt from the merged ColI but uses the title of the master course
                     // last added to the group.
-                    grupeItem.ColR = string.Format("{0} {1}", grupeItem.ColI, course.SelectedMasterCourse.CourseTitle);
+                    groupItem.ColR = string.Format("{0} {1}", groupItem.ColI, course.SelectedMasterCourse.CourseTitle);
                 }
             }
         }

@@ -508,10 +508,10 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying.Services
 
             foreach(Section section in sections)
             { 
-                CopyHistoryBySectionIDFinder ccf = new CopyHistoryBySectionIDFinder(section.SectionID);
-                List<CopyHistory> chi = copyHistory.FindAll(ccf.Test);
+                CopyHistoryBySectionIDFinder sectionIDFinder = new CopyHistoryBySectionIDFinder(section.SectionID);
+                List<CopyHistory> sectionHistory = copyHistory.FindAll(sectionIDFinder.Test);
                 // Matched by SectionID, so any earlier copy of this section excludes it.
-                if(chi.Count == 0)//because its a new section. 
+                if(sectionHistory.Count == 0)//because its a new section. 
                 {
                     sectionsWithNoCopyHistory.Add(section);
                 }
@@ -519,18 +519,18 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying.Services
 
             foreach (Section s in sectionsWithNoCopyHistory)
             {
-                CopyHistoryByCourseTermSubTermFinder cchtstf = new CopyHistoryByCourseTermSubTermFinder(s.CourseCode, s.TermString, s.SubTermString);
-                List<CopyHistory> hchi = copyHistory.FindAll(cchtstf.Test);
+                CopyHistoryByCourseTermSubTermFinder courseHistoryFinder = new CopyHistoryByCourseTermSubTermFinder(s.CourseCode, s.TermString, s.SubTermString);
+                List<CopyHistory> courseHistory = copyHistory.FindAll(courseHistoryFinder.Test);
 
                 // The first matching row supplies the target term; if several rows match, the
                 // others are ignored.
-                if (hchi.Count > 0)// because the course has been copied before and only the section is new. 
+                if (courseHistory.Count > 0)// because the course has been copied before and only the section is new. 
                 {
-                    s.HistoryECollegeTerm = hchi[0].ECollegeTerm;
-                    s.HistoryECollegeTermID = hchi[0].ECollegeTermECollegeID;
+                    s.HistoryECollegeTerm = courseHistory[0].ECollegeTerm;
+                    s.HistoryECollegeTermID = courseHistory[0].ECollegeTermECollegeID;
                     // ECollegeTermID is converted with Convert.ToInt32, so a value that cannot be
                     // converted throws here.
-                    s.HistoryECollegeID = Convert.ToInt32(hchi[0].ECollegeTermID);
+                    s.HistoryECollegeID = Convert.ToInt32(courseHistory[0].ECollegeTermID);
                     sectionsToCopy.Add(s);
                 }
             }

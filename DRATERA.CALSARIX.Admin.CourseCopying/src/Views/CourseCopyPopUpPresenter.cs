@@ -52,21 +52,21 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying.Views
         /// </summary>
         public void OnSaveClick()
         {
-            List<Course> lCourse = (List<Course>)HttpContext.Current.Session[Constants.SessionKeys.Courses];
-            CourseByCourseCodeFinder ccCourseCode = new CourseByCourseCodeFinder(HttpContext.Current.Session["CourseCode"].ToString());
+            List<Course> courses = (List<Course>)HttpContext.Current.Session[Constants.SessionKeys.Courses];
+            CourseByCourseCodeFinder finder = new CourseByCourseCodeFinder(HttpContext.Current.Session["CourseCode"].ToString());
 
-            Course fCourse = lCourse.Find(new System.Predicate<Course>(ccCourseCode.Test));
-            if (fCourse != null)
+            Course course = courses.Find(new System.Predicate<Course>(finder.Test));
+            if (course != null)
             {
-                fCourse.OverwriteMaster = true;
+                course.OverwriteMaster = true;
                 // Uses only the first selected row, and throws if no row is selected.
                 int index = base.View.CourseGrid.MasterTableView.ChildSelectedItems[0].ItemIndex;
                 // Reads the first data key of that row, for example the ID column, from the grid's
                 // key table.
                 int masterID = Convert.ToInt32(((Hashtable)(base.View.CourseGrid.MasterTableView.DataKeyValues[index]))[base.View.CourseGrid.MasterTableView.DataKeyNames[0]]);
-                fCourse.Master_Course = GetMasterCourse(masterID);
+                course.Master_Course = GetMasterCourse(masterID);
                 // Writes the list back so the session entry holds the edited list.
-                HttpContext.Current.Session[Constants.SessionKeys.Courses] = lCourse;
+                HttpContext.Current.Session[Constants.SessionKeys.Courses] = courses;
             }
 
             HttpContext.Current.Response.Write("<script language='javascript'>window.close();</script>");
