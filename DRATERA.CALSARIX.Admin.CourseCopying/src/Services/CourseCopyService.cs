@@ -42,9 +42,7 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying.Services
             IList<MasterCourse> coursesList = this._masterCourseRepository.GetAllFromMasterCourse();
             if (getBannerCourses)
             {
-                // The 'as' cast yields null if the repository returns another IList type, and the
-                // Find call below would then fail.
-                List<Course> bannerCoursesList = (this._courseRepository.GetAllFromCourse() as List<Course>);
+                List<Course> bannerCoursesList = this._courseRepository.GetAllFromCourse();
                 foreach (MasterCourse mc in coursesList)
                 {
                     IList<BannerCourseStub> mapping = this._bannerCourseStubRepository.GetMasterCourseBannerCourseByMasterCourseID(mc.MasterCourseID);
@@ -76,7 +74,7 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying.Services
             IList<MasterCourse> coursesList = this._masterCourseRepository.GetAllActiveFromMasterCourse();
             if (getBannerCourses)
             {
-                List<Course> bannerCoursesList = (this._courseRepository.GetAllFromCourse() as List<Course>);
+                List<Course> bannerCoursesList = this._courseRepository.GetAllFromCourse();
                 foreach (MasterCourse mc in coursesList)
                 {
                     IList<BannerCourseStub> mapping = this._bannerCourseStubRepository.GetMasterCourseBannerCourseByMasterCourseID(mc.MasterCourseID);
