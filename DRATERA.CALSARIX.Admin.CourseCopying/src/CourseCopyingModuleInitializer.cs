@@ -47,24 +47,24 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying
             siteMapBuilderService.AddNode(moduleNodeInfo, "AllowCourseCopying");
 
             SiteMapNodeInfo courseCopyNodeInfo = new SiteMapNodeInfo("CourseCopy", "~/CourseCopying/CourseCopy.aspx", "Course Copying");
-            // The trailing number sets the menu position among the root's children, one through
+            // The trailing index sets the menu position among the root's children, one through
             // six.
-            siteMapBuilderService.AddNode(courseCopyNodeInfo, moduleNodeInfo, "AllowCourseCopying", 1);
+            siteMapBuilderService.AddNode(courseCopyNodeInfo, moduleNodeInfo, "AllowCourseCopying", Constants.SiteMapKeys.CourseCopyIndex);
 
             SiteMapNodeInfo masterCoursesNodeInfo = new SiteMapNodeInfo("MasterCourses", "~/CourseCopying/MasterCourses.aspx", "Manage Master Courses");
-            siteMapBuilderService.AddNode(masterCoursesNodeInfo, moduleNodeInfo, "AllowCourseCopying", 2);
+            siteMapBuilderService.AddNode(masterCoursesNodeInfo, moduleNodeInfo, "AllowCourseCopying", Constants.SiteMapKeys.MasterCoursesIndex);
 
             SiteMapNodeInfo termsNodeInfo = new SiteMapNodeInfo("Terms", "~/CourseCopying/Terms.aspx", "Manage eCollege Terms");
-            siteMapBuilderService.AddNode(termsNodeInfo, moduleNodeInfo, "AllowCourseCopying", 3);
+            siteMapBuilderService.AddNode(termsNodeInfo, moduleNodeInfo, "AllowCourseCopying", Constants.SiteMapKeys.TermsIndex);
 
             SiteMapNodeInfo defaultMappingNodeInfo = new SiteMapNodeInfo("DefaultMapping", "~/CourseCopying/DefaultMapping.aspx", "Default Mapping");
-            siteMapBuilderService.AddNode(defaultMappingNodeInfo, moduleNodeInfo, "AllowCourseCopying", 4);
+            siteMapBuilderService.AddNode(defaultMappingNodeInfo, moduleNodeInfo, "AllowCourseCopying", Constants.SiteMapKeys.DefaultMappingIndex);
 
             SiteMapNodeInfo historyNodeInfo = new SiteMapNodeInfo("History", "~/CourseCopying/History.aspx", "History");
-            siteMapBuilderService.AddNode(historyNodeInfo, moduleNodeInfo, "AllowCourseCopying", 5);
+            siteMapBuilderService.AddNode(historyNodeInfo, moduleNodeInfo, "AllowCourseCopying", Constants.SiteMapKeys.HistoryIndex);
 
             SiteMapNodeInfo newSectionsNodeInfo = new SiteMapNodeInfo("NewSections", "~/CourseCopying/NewSections.aspx", "New Sections");
-            siteMapBuilderService.AddNode(newSectionsNodeInfo, moduleNodeInfo, "AllowCourseCopying", 6);
+            siteMapBuilderService.AddNode(newSectionsNodeInfo, moduleNodeInfo, "AllowCourseCopying", Constants.SiteMapKeys.NewSectionsIndex);
         }
 
         /// <summary>
