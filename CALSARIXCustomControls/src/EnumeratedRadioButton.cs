@@ -29,7 +29,7 @@ namespace CALSARIXCustomControls
 				// unchanged.
 				foreach(ListItem li in this.Items)
 				{
-					if(li.Value.ToString() == value)
+					if(li.Value == value)
 					{
 						this.ClearSelection();
 						li.Selected = true;
