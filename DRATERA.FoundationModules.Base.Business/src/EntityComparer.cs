@@ -40,21 +40,21 @@ namespace DRATERA.FoundationModules.Base.Business
             {
                 return 1;
             }
-            object value1 = m_propertyInfo.GetValue(x, null);
-            IComparable obj1 = value1 as IComparable;
-            object obj2 = m_propertyInfo.GetValue(y, null);
+            object xValue = m_propertyInfo.GetValue(x, null);
+            IComparable xComparable = xValue as IComparable;
+            object yValue = m_propertyInfo.GetValue(y, null);
             // A null property value sorts first, as a null item does.
-            if (value1 == null)
+            if (xValue == null)
             {
-                return obj2 == null ? 0 : -1;
+                return yValue == null ? 0 : -1;
             }
             // Only the left value must implement IComparable.
-            if (obj1 == null)
+            if (xComparable == null)
             {
                 throw new ArgumentOutOfRangeException("Object does not support IComparable interface");
             }
 
-            return obj1.CompareTo(obj2);
+            return xComparable.CompareTo(yValue);
         }        
     }
 }
