@@ -166,8 +166,8 @@ namespace DRATERA.FoundationModules.ProgramContent.BusinessEntities
         {
             if (obj is ContentItem)
             {
-                ContentItem temp = (ContentItem)obj;
-                return this.sortOrderField.CompareTo(temp.sortOrderField);
+                ContentItem other = (ContentItem)obj;
+                return this.sortOrderField.CompareTo(other.sortOrderField);
             }
             else
                 throw new Exception("Object is not comparable.");
