@@ -31,7 +31,7 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying.DataAccess
 			
 			command.Parameters.Add(courseRefParameter);
 			
-			return (DbCommand)command;
+			return command;
         }
 
         #endregion

@@ -28,7 +28,7 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying.DataAccess
 			
 			command.Parameters.Add(termRefParameter);
 			
-			return (DbCommand)command;
+			return command;
         }
 
         #endregion

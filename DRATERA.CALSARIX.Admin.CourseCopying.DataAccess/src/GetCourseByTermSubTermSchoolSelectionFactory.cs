@@ -38,7 +38,7 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying.DataAccess
 			
 			command.Parameters.Add(courseRefParameter);
 			
-			return (DbCommand)command;
+			return command;
         }
 
         #endregion

@@ -32,7 +32,7 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying.DataAccess
 			
 			command.Parameters.Add(sectionRefParameter);
 			
-			return (DbCommand)command;
+			return command;
         }
 
         #endregion
