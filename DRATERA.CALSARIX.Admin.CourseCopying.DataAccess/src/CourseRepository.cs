@@ -114,13 +114,13 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying.DataAccess
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
             // If the application error ...
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // For error 50000, state 1 means a field validation error and state 2 means a
                 // concurrency conflict. Any other state falls through to a generic failure.
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // The first error should probably be sufficient context ...
                         var errorMessage = ex.Errors[0].Message;
                         // The message must have the form "parameter:text", for example
@@ -130,7 +130,7 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying.DataAccess
                         // A parameter name the mapper does not know throws ArgumentException,
                         // which replaces the validation exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorMessageParts[0]), errorMessageParts[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -151,7 +151,7 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 //
                 // Based on the type of failure, we can pass back a suitable exception message

@@ -59,13 +59,13 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying.DataAccess
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
             // If the application error ...
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // Error 50000 with state 1 is a validation error and state 2 is a concurrency
                 // conflict; everything else becomes a RepositoryFailureException.
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // The first error should probably be sufficient context ...
                         var errorMessage = ex.Errors[0].Message;
                         // The message must contain a colon, or indexing errorMessageParts[1]
@@ -74,7 +74,7 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying.DataAccess
                         // GetSchoolsSelectionFactory rejects every parameter name, so a state 1
                         // error from this call throws ArgumentException instead.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorMessageParts[0]), errorMessageParts[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -95,11 +95,11 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying.DataAccess
         {
             // Only error number 50000 with state 1 or 2 gets a specific exception; every other
             // number or state falls through to RepositoryFailureException.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // State 1 expects the first error message in the form "parameter:text",
                         // for example "Term:Required" gives parameter "Term" and text "Required".
                         // A message without a colon leaves message[1] out of range.
@@ -108,7 +108,7 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying.DataAccess
                         // know, and that replaces the validation exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(message[0]), message[1], ex);
 
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }
