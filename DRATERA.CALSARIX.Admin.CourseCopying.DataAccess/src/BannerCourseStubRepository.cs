@@ -31,8 +31,7 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying.DataAccess
 
             try
             {
-                List<BannerCourseStub> theBannerCourses = this.Find(theSelectionFactory, new GetMasterCourseBannerCourseByMasterCourseIDFactory(), masterCourseID);
-                return theBannerCourses;
+                return this.Find(theSelectionFactory, new GetMasterCourseBannerCourseByMasterCourseIDFactory(), masterCourseID);
             }
             catch (SqlException ex)
             {

@@ -25,8 +25,7 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying.DataAccess
         {
             // This call takes no input, so the identity argument exists only to fit the
             // ISelectionFactory signature.
-            DbCommand dbCommand = db.GetStoredProcCommand("dbo.GetAllActiveECollegeTerm");
-            return dbCommand;
+            return db.GetStoredProcCommand("dbo.GetAllActiveECollegeTerm");
         }
 
         /// <summary>

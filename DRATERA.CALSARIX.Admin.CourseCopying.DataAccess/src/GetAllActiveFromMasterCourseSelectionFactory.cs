@@ -20,9 +20,7 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying.DataAccess
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
             // The procedure is called with no parameters; the identity argument is ignored.
-            DbCommand cmd = db.GetStoredProcCommand("dbo.GetAllActiveFromMasterCourse");
-
-            return cmd;
+            return db.GetStoredProcCommand("dbo.GetAllActiveFromMasterCourse");
         }
 
         /// <summary>

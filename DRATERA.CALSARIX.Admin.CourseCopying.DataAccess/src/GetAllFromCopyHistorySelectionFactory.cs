@@ -17,9 +17,7 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying.DataAccess
 
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand command = db.GetStoredProcCommand("dbo." + "GetAllFromCopyHistory");
-         
-            return command;
+            return db.GetStoredProcCommand("dbo." + "GetAllFromCopyHistory");
         }
 
         #endregion

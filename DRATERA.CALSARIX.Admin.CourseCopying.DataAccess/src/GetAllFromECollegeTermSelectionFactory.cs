@@ -20,9 +20,7 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying.DataAccess
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
             // The NullableIdentity argument is not used; the procedure takes no parameters.
-            DbCommand cmd = db.GetStoredProcCommand("dbo.GetAllFromECollegeTerm");
-
-            return cmd;
+            return db.GetStoredProcCommand("dbo.GetAllFromECollegeTerm");
         }
 
         /// <summary>

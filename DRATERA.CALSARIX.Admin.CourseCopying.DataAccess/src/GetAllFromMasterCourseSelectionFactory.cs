@@ -17,9 +17,7 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying.DataAccess
 				
 		public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
 		{
-			DbCommand dbCommand = db.GetStoredProcCommand("dbo.GetAllFromMasterCourse");
-
-            return dbCommand;
+			return db.GetStoredProcCommand("dbo.GetAllFromMasterCourse");
 		}
 		#endregion
 		#region Private Methods

@@ -16,8 +16,7 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying.DataAccess
         //Populates a Database.Command to get all Batches
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand cmd = db.GetStoredProcCommand("dbo.GetBatches");
-            return cmd;
+            return db.GetStoredProcCommand("dbo.GetBatches");
         }
 
         /// <summary>

@@ -26,8 +26,7 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying.DataAccess
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
             // This procedure takes no parameters, and the NullableIdentity argument is never read.
-            DbCommand dbCommand = db.GetStoredProcCommand("dbo.GetLatestBatchNumber");
-            return dbCommand;
+            return db.GetStoredProcCommand("dbo.GetLatestBatchNumber");
         }
 
         /// <summary>

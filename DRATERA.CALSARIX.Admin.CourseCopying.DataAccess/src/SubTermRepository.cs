@@ -30,8 +30,7 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying.DataAccess
             try
             {
                 NullableIdentity nullableIdentity = new NullableIdentity();
-                List<SubTerm> subTerms = this.Find(theSelectionFactory, new GetAllFromSubTermFactory(), nullableIdentity);
-                return subTerms;
+                return this.Find(theSelectionFactory, new GetAllFromSubTermFactory(), nullableIdentity);
             }
             catch (SqlException ex)
             {
@@ -53,8 +52,7 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying.DataAccess
             {
                 // FindOne is given a plain string as the identity, matching the
                 // ISelectionFactory<string> type of the selection factory.
-                SubTerm theSubTerm = this.FindOne(theSelectionFactory, new GetSubTermBySubTermFactory(), subTerm);
-                return theSubTerm;
+                return this.FindOne(theSelectionFactory, new GetSubTermBySubTermFactory(), subTerm);
             }
             catch (SqlException ex)
             {
@@ -73,8 +71,7 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying.DataAccess
 
             try
             {
-                List<SubTerm> subTerms = this.Find(theSelectionFactory, new GetSubTermByTermFactory(), term);
-                return subTerms;
+                return this.Find(theSelectionFactory, new GetSubTermByTermFactory(), term);
             }
             catch (SqlException ex)
             {
