@@ -18,7 +18,7 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying.DataAccess
 
         public DbCommand ConstructInsertCommand(Database db, BannerCourseStub bannerCourseStub)
         {
-            DbCommand command = db.GetStoredProcCommand("dbo." + "InsertMasterCourseBannerCourse");
+            DbCommand command = db.GetStoredProcCommand("dbo.InsertMasterCourseBannerCourse");
 
             // MasterCourseID is always sent; a value of 0 means the master course has not been
             // saved yet.

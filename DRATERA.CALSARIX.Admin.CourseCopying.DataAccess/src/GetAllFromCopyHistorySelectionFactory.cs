@@ -17,7 +17,7 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying.DataAccess
 
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            return db.GetStoredProcCommand("dbo." + "GetAllFromCopyHistory");
+            return db.GetStoredProcCommand("dbo.GetAllFromCopyHistory");
         }
 
         #endregion

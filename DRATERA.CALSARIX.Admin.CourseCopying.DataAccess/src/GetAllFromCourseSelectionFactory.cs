@@ -19,7 +19,7 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying.DataAccess
 
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-			DbCommand command = db.GetStoredProcCommand("PELVEVEX" + "." + "solsatia_course_copy" + "." + "GetAllFromCourse");
+			DbCommand command = db.GetStoredProcCommand("PELVEVEX.solsatia_course_copy.GetAllFromCourse");
 			
 			// The ref cursor output parameter is added directly as an OracleParameter because the
 			// generic AddOutParameter has no cursor type. Its name must match the procedure's

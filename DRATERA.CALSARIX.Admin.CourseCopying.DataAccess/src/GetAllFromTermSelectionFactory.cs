@@ -19,7 +19,7 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying.DataAccess
 
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-			DbCommand command = db.GetStoredProcCommand("PELVEVEX" + "." + "solsatia_course_copy" + "." + "GetAllFromTerm");
+			DbCommand command = db.GetStoredProcCommand("PELVEVEX.solsatia_course_copy.GetAllFromTerm");
 			
 			OracleParameter termRefParameter = new OracleParameter();
 			termRefParameter.OracleType = OracleType.Cursor;

@@ -17,7 +17,7 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying.DataAccess
 
         public DbCommand ConstructSelectCommand(Database db, int copyHistoryID)
         {
-            DbCommand command = db.GetStoredProcCommand("dbo." + "GetCopyHistoryByCopyHistoryID");
+            DbCommand command = db.GetStoredProcCommand("dbo.GetCopyHistoryByCopyHistoryID");
             db.AddInParameter(command, "copyHistoryID", DbType.Int32, copyHistoryID);
 
             return command;

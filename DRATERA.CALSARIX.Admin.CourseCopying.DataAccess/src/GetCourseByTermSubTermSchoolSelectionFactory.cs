@@ -19,7 +19,7 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying.DataAccess
 
         public DbCommand ConstructSelectCommand(Database db, GetCourseByTermSubTermSchoolIdentity getCourseByTermSubTermSchoolIdentity)
         {
-			DbCommand command = db.GetStoredProcCommand("PELVEVEX" + "." + "solsatia_course_copy" + "." + "GetCourseByTermSubTermSchool");
+			DbCommand command = db.GetStoredProcCommand("PELVEVEX.solsatia_course_copy.GetCourseByTermSubTermSchool");
 			
 			// The inputs are added in the order term, sub-term, school. Oracle may bind by
 			// position, so keep this order the same as the procedure signature.

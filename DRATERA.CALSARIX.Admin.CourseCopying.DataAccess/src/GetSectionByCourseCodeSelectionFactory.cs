@@ -19,7 +19,7 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying.DataAccess
 
         public DbCommand ConstructSelectCommand(Database db, string courseCode)
         {
-			DbCommand command = db.GetStoredProcCommand("PELVEVEX" + "." + "solsatia_course_copy" + "." + "GetSectionByCourseCode");
+			DbCommand command = db.GetStoredProcCommand("PELVEVEX.solsatia_course_copy.GetSectionByCourseCode");
 			
 			db.AddInParameter(command, "str_courseCode", DbType.String, courseCode);
 			

@@ -19,7 +19,7 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying.DataAccess
 
         public DbCommand ConstructSelectCommand(Database db, string subTerm)
         {
-			DbCommand command = db.GetStoredProcCommand("PELVEVEX" + "." + "solsatia_course_copy" + "." + "GetSubTermBySubTerm");
+			DbCommand command = db.GetStoredProcCommand("PELVEVEX.solsatia_course_copy.GetSubTermBySubTerm");
 			
 			// Passed even when subTerm is null; the package receives it as a null input.
 			db.AddInParameter(command, "str_subterm", DbType.String, subTerm);

@@ -18,7 +18,7 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying.DataAccess
 
         public DbCommand ConstructInsertCommand(Database db, MasterCourse masterCourse)
         {
-            DbCommand command = db.GetStoredProcCommand("dbo." + "InsertMasterCourse");
+            DbCommand command = db.GetStoredProcCommand("dbo.InsertMasterCourse");
 
             // Null strings are left out rather than passed as DBNull, so the procedure's own
             // default for that parameter applies.
