@@ -1,5 +1,4 @@
 using System;
-using DRATERA.FoundationDomain;
 using DRATERA.CALSARIX.Admin.CourseCopying.BusinessEntities;
 using System.Data.Common;
 using Microsoft.Practices.EnterpriseLibrary.Data;

@@ -1,5 +1,4 @@
 using System;
-using DRATERA.FoundationDomain;
 using DRATERA.CALSARIX.Admin.CourseCopying.BusinessEntities;
 using DRATERA.CALSARIX.Admin.CourseCopying.DataAccess.Generic;
 using System.Globalization;

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Text;
-using DRATERA.FoundationDomain;
 using DRATERA.CALSARIX.Admin.CourseCopying.BusinessEntities;
 using System.Data;
 

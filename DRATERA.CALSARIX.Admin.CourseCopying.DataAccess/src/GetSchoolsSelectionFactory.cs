@@ -1,5 +1,4 @@
 using System;
-using DRATERA.FoundationDomain;
 using DRATERA.CALSARIX.Admin.CourseCopying.BusinessEntities;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Data.Common;

@@ -60,11 +60,3 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying.DataAccess
         ConcurrencyViolation = 2
     }
 }
-
-namespace DRATERA.FoundationDomain
-{
-    // The factories import this namespace without using a type from it.
-    internal static class NamespaceMarker
-    {
-    }
-}
