@@ -10,7 +10,7 @@ namespace DRATERA.CALSARIX.Admin.CourseCopying.DataAccess
 
         /// <summary>
         /// Arguments are stored as given, in the order course code, sub-term, term; the last two
-        /// are swapped relative to the property order, so callers must pass by position carefully.
+        /// are swapped relative to the class name, so callers must pass by position carefully.
         /// </summary>
         public GetCopyHistoryByCourseTermSubTermIdentity(string courseCode, string subTerm, string term)
         {
