@@ -35,7 +35,7 @@ namespace DRATERA.FoundationModules.CollegeInformation.Module.Service
         EntityComparer<IBusinessEntity> codeComparer;
 
         List<School> busSchools = null;
-        Dictionary<string, List<IBusinessEntity>> dict = null;
+        Dictionary<string, List<IBusinessEntity>> entityLists = null;
 
         List<SchoolSimple> busSchoolsSimple = null;
         List<DegreeProgramSimple> busDegreeProgramsSimple = null;
@@ -69,7 +69,7 @@ namespace DRATERA.FoundationModules.CollegeInformation.Module.Service
         }
         #endregion
 
-        #region ICollegeInformationModuleService Members...
+        #region ICollegeInformationServiceAgent Members...
 
         /// <summary>
         /// This method returns List of CollegeProgramConcentrations from the
@@ -81,7 +81,7 @@ namespace DRATERA.FoundationModules.CollegeInformation.Module.Service
             GetCollegeProgramConcentrations(BusinessEntityStructureType structureType)
         {
             //Get the service entity...
-            DRATERA.FoundationModules.CollegeInformation.ServiceProxy.School[] _services =
+            DRATERA.FoundationModules.CollegeInformation.ServiceProxy.School[] _serviceSchools =
                 _proxy.GetCollegeProgramConcentrations();
 
             // The flat lists are built for Simple and All, the tree for Complex and All; every
@@ -106,16 +106,16 @@ namespace DRATERA.FoundationModules.CollegeInformation.Module.Service
 
             // One predicate is reused for the term and concentration checks; its value is reset to
             // each new code just before Exists, so a code already seen is skipped.
-            BusinessEntityFindPredicate<string> sPredicate =
+            BusinessEntityFindPredicate<string> codePredicate =
                 new BusinessEntityFindPredicate<string>("Code", string.Empty);
 
             //Translate...
-            foreach (DRATERA.FoundationModules.CollegeInformation.ServiceProxy.School _service in _services)
+            foreach (DRATERA.FoundationModules.CollegeInformation.ServiceProxy.School _serviceSchool in _serviceSchools)
             {
-                School _school = _translator.Translate<ProviderServices.BusinessEntities.School>(_service);
+                School _school = _translator.Translate<ProviderServices.BusinessEntities.School>(_serviceSchool);
                 List<DegreeProgram> _degrees = new List<DegreeProgram>();
 
-                foreach (DRATERA.FoundationModules.CollegeInformation.ServiceProxy.DegreeProgram _serviceDeg in _service.DegreePrograms)
+                foreach (DRATERA.FoundationModules.CollegeInformation.ServiceProxy.DegreeProgram _serviceDeg in _serviceSchool.DegreePrograms)
                 {
                     DegreeProgram _degree = _translator.Translate<ProviderServices.BusinessEntities.DegreeProgram>(_serviceDeg);
                     List<Concentration> _concentrations = new List<Concentration>();
@@ -146,8 +146,8 @@ namespace DRATERA.FoundationModules.CollegeInformation.Module.Service
                                 // Terms are kept once per code across every school and program, so
                                 // the first one seen wins; with codes A, B, A the flat list holds
                                 // A and B.
-                                sPredicate.PropertyValue = _termSimple.Code;
-                                if (!busTermsSimple.Exists(sPredicate.FindByValue))
+                                codePredicate.PropertyValue = _termSimple.Code;
+                                if (!busTermsSimple.Exists(codePredicate.FindByValue))
                                     busTermsSimple.Add(_termSimple);
                             }
                         }
@@ -171,15 +171,15 @@ namespace DRATERA.FoundationModules.CollegeInformation.Module.Service
 
                         if (structureType != BusinessEntityStructureType.Complex)
                         {
-                            ConcentrationSimple _conceSimple = new ConcentrationSimple(_concentration.Code,
+                            ConcentrationSimple _concentrationSimple = new ConcentrationSimple(_concentration.Code,
                                     _concentration.Name);
 
                             // Concentrations are also kept once per code across the whole tree,
                             // but degree programs and schools are added with no such check, so
                             // their flat lists can hold duplicates.
-                            sPredicate.PropertyValue = _conceSimple.Code;
-                            if (!busConcentrationsSimple.Exists(sPredicate.FindByValue))
-                                busConcentrationsSimple.Add(_conceSimple);
+                            codePredicate.PropertyValue = _concentrationSimple.Code;
+                            if (!busConcentrationsSimple.Exists(codePredicate.FindByValue))
+                                busConcentrationsSimple.Add(_concentrationSimple);
                         }
                     }
 
@@ -241,7 +241,7 @@ namespace DRATERA.FoundationModules.CollegeInformation.Module.Service
 
             // A new dictionary is made on each call, so the one returned earlier is not changed
             // later; any other structure type yields an empty dictionary.
-            dict = new Dictionary<string, List<IBusinessEntity>>();
+            entityLists = new Dictionary<string, List<IBusinessEntity>>();
             switch (structureType)
             {
                 // FormatSimple runs before FormatComplex, so the flat keys are added before the
@@ -259,7 +259,7 @@ namespace DRATERA.FoundationModules.CollegeInformation.Module.Service
             }
 
             //return the List of IBusiness Entity..
-            return dict;
+            return entityLists;
         }
 
         private IBusinessEntity ConvertToBusinessEntity(IBusinessEntity entity)
@@ -297,7 +297,7 @@ namespace DRATERA.FoundationModules.CollegeInformation.Module.Service
                 busSchools.ConvertAll<IBusinessEntity>(ConvertToBusinessEntity);
             _schoolsIBusinessEntity.Sort(nameComparer);
 
-            dict.Add("SchoolsComplex", _schoolsIBusinessEntity);
+            entityLists.Add("SchoolsComplex", _schoolsIBusinessEntity);
         }
 
         /// <summary>
@@ -311,25 +311,25 @@ namespace DRATERA.FoundationModules.CollegeInformation.Module.Service
                 busSchoolsSimple.ConvertAll<IBusinessEntity>(ConvertToBusinessEntity);
             _schoolsIBusinessEntitySimple.Sort(nameComparer);
 
-            dict.Add("Schools", _schoolsIBusinessEntitySimple);
+            entityLists.Add("Schools", _schoolsIBusinessEntitySimple);
             //DegreePrograms..
             List<IBusinessEntity> _degreePrograms =
                 busDegreeProgramsSimple.ConvertAll<IBusinessEntity>(ConvertToBusinessEntity);
             _degreePrograms.Sort(nameComparer);
 
-            dict.Add("SchoolDegreePrograms", _degreePrograms);
+            entityLists.Add("SchoolDegreePrograms", _degreePrograms);
             //Concentrations..
             List<IBusinessEntity> _concentrations =
                 busConcentrationsSimple.ConvertAll<IBusinessEntity>(ConvertToBusinessEntity);
             _concentrations.Sort(nameComparer);
 
-            dict.Add("Concentrations", _concentrations);
+            entityLists.Add("Concentrations", _concentrations);
             //Terms..
             List<IBusinessEntity> _terms =
                 busTermsSimple.ConvertAll<IBusinessEntity>(ConvertToBusinessEntity);
             _terms.Sort(codeComparer);
 
-            dict.Add("Terms", _terms);
+            entityLists.Add("Terms", _terms);
         }
         #endregion
     }
