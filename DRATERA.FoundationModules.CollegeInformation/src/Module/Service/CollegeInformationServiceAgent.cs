@@ -100,10 +100,6 @@ namespace DRATERA.FoundationModules.CollegeInformation.Module.Service
             nameComparer = new EntityComparer<IBusinessEntity>("Name");
             codeComparer = new EntityComparer<IBusinessEntity>("Code");
 
-            // This ID predicate is built but never used below.
-            BusinessEntityFindPredicate<int> iPredicate =
-                new BusinessEntityFindPredicate<int>("ID", Int32.MinValue);
-
             // One predicate is reused for the term and concentration checks; its value is reset to
             // each new code just before Exists, so a code already seen is skipped.
             BusinessEntityFindPredicate<string> codePredicate =
