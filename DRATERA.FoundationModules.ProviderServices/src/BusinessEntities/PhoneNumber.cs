@@ -55,10 +55,10 @@ namespace DRATERA.FoundationModules.ProviderServices.BusinessEntities
         {
         }
 
-        public PhoneNumber(string number, string extention, string type)
+        public PhoneNumber(string number, string extension, string type)
         {
             this._numberField = number;
-            this._extensionField = extention;
+            this._extensionField = extension;
             this._typeField = type;
         }
     }
