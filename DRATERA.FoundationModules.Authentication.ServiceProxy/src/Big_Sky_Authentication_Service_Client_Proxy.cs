@@ -567,8 +567,8 @@ namespace DRATERA.FoundationModules.Authentication.ServiceProxy {
     /// This class exposes all of the public service
     /// methods of IAdministrationService.
     /// </summary>
-    public class AdministrationSerivceProxy: DRATERA.FoundationModules.ProviderServices.Base.ServiceProxy<IAdministrationService>, IAdministrationServiceProxy {
-    	public AdministrationSerivceProxy() : base(new AdministrationServiceClient()) {        
+    public class AdministrationServiceProxy: DRATERA.FoundationModules.ProviderServices.Base.ServiceProxy<IAdministrationService>, IAdministrationServiceProxy {
+    	public AdministrationServiceProxy() : base(new AdministrationServiceClient()) {        
     	}
 
         #region Public service methods

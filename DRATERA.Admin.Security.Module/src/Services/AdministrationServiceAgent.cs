@@ -28,7 +28,7 @@ namespace DRATERA.Admin.Security.Module.Services
         public AdministrationServiceAgent([ServiceDependency] IEntityTranslatorService translator)
         {
             _translator = translator;
-            _proxy = new AdministrationSerivceProxy();
+            _proxy = new AdministrationServiceProxy();
         }
 
         public AdministrationServiceAgent()

@@ -36,7 +36,7 @@ namespace DRATERA.Admin.Security.Module.Services
         public RoleServiceAgent([ServiceDependency]IEntityTranslatorService translator)
         {
             _translator = translator;
-            _proxy = new RoleSerivceProxy();
+            _proxy = new RoleServiceProxy();
         }
 
         /// <summary>

@@ -504,7 +504,7 @@ namespace DRATERA.Web.Security
             _EnablePasswordReset = SecUtility.GetBooleanValue(config, "enablePasswordReset", true);
 
             _authenticationProxy = new AuthenticationServiceProxy();
-            _adminProxy = new AdministrationSerivceProxy();
+            _adminProxy = new AdministrationServiceProxy();
 
             _appName = config["ApplicationName"];
 

@@ -338,7 +338,7 @@ namespace DRATERA.Web.Security
       }
 
       // Create our service bridge object.
-      _proxy = new RoleSerivceProxy();
+      _proxy = new RoleServiceProxy();
     }
 
 

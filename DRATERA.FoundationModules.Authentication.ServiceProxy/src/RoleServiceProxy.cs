@@ -1,8 +1,8 @@
 namespace DRATERA.FoundationModules.Authentication.ServiceProxy
 {
-public class RoleSerivceProxy : ProviderServices.Base.ServiceProxy<IRoleService>, IRoleServiceProxy
+public class RoleServiceProxy : ProviderServices.Base.ServiceProxy<IRoleService>, IRoleServiceProxy
 {
-    public RoleSerivceProxy() : base(new RoleServiceClient()) { }
+    public RoleServiceProxy() : base(new RoleServiceClient()) { }
 
     public GetRoleResponse GetRole(GetRoleRequest request)
     {
