@@ -4,36 +4,36 @@ namespace DRATERA.FoundationModules.Authentication.ServiceProxy.EntityTranslator
     {
         protected override Action BusinessToService(ProviderServices.Base.IEntityTranslatorService service, Security.DataTypes.Action value)
         {
-            Action obj = new Action();
-            obj.CreateDate = value.CreateDate;
-            obj.CreateOperator = value.CreateOperator;
-            obj.ID = value.ID;
-            obj.Method = value.Method;
-            obj.Name = value.Name;
-            obj.QueryString = value.QueryString;
-            obj.SecurityContextID = value.SecurityContextID;
-            obj.UpdateDate = value.UpdateDate;
-            obj.UpdateOperator = value.UpdateOperator;
-            obj.Url = value.Url;
+            Action returnValue = new Action();
+            returnValue.CreateDate = value.CreateDate;
+            returnValue.CreateOperator = value.CreateOperator;
+            returnValue.ID = value.ID;
+            returnValue.Method = value.Method;
+            returnValue.Name = value.Name;
+            returnValue.QueryString = value.QueryString;
+            returnValue.SecurityContextID = value.SecurityContextID;
+            returnValue.UpdateDate = value.UpdateDate;
+            returnValue.UpdateOperator = value.UpdateOperator;
+            returnValue.Url = value.Url;
 
-            return obj;
+            return returnValue;
         }
 
         protected override Security.DataTypes.Action ServiceToBusiness(ProviderServices.Base.IEntityTranslatorService service, Action value)
         {
-            Security.DataTypes.Action obj = new Security.DataTypes.Action();
-            obj.CreateDate = value.CreateDate;
-            obj.CreateOperator = value.CreateOperator;
-            obj.ID = value.ID;
-            obj.Method = value.Method;
-            obj.Name = value.Name;
-            obj.QueryString = value.QueryString;
-            obj.SecurityContextID = value.SecurityContextID;
-            obj.UpdateDate = value.UpdateDate;
-            obj.UpdateOperator = value.UpdateOperator;
-            obj.Url = value.Url;
+            Security.DataTypes.Action returnValue = new Security.DataTypes.Action();
+            returnValue.CreateDate = value.CreateDate;
+            returnValue.CreateOperator = value.CreateOperator;
+            returnValue.ID = value.ID;
+            returnValue.Method = value.Method;
+            returnValue.Name = value.Name;
+            returnValue.QueryString = value.QueryString;
+            returnValue.SecurityContextID = value.SecurityContextID;
+            returnValue.UpdateDate = value.UpdateDate;
+            returnValue.UpdateOperator = value.UpdateOperator;
+            returnValue.Url = value.Url;
 
-            return obj;
+            return returnValue;
         }
     }
 }
