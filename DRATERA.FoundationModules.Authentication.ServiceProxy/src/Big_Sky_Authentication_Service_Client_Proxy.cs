@@ -134,9 +134,9 @@ namespace DRATERA.FoundationModules.Authentication.ServiceProxy {
         public FindUsersBySearchCriteriaRequest() {
         }
         
-        public FindUsersBySearchCriteriaRequest(UserSearchCriteria Criteria, int StartPageIndex, int MaximumRows) {
+        public FindUsersBySearchCriteriaRequest(UserSearchCriteria Criteria, int StartRowIndex, int MaximumRows) {
             this.Criteria = Criteria;
-            this.StartRowIndex = StartPageIndex;
+            this.StartRowIndex = StartRowIndex;
             this.MaximumRows = MaximumRows;
         }
     }
@@ -363,11 +363,11 @@ namespace DRATERA.FoundationModules.Authentication.ServiceProxy {
             return base.Channel.FindUsersBySearchCriteria(request);
         }
         
-        public User[] FindUsersBySearchCriteria(UserSearchCriteria Criteria, int PageIndex, int Pagesize, out int TotalRecords) {
+        public User[] FindUsersBySearchCriteria(UserSearchCriteria Criteria, int StartRowIndex, int MaximumRows, out int TotalRecords) {
             FindUsersBySearchCriteriaRequest inValue = new FindUsersBySearchCriteriaRequest();
             inValue.Criteria = Criteria;
-            inValue.StartRowIndex = PageIndex;
-            inValue.MaximumRows = Pagesize;
+            inValue.StartRowIndex = StartRowIndex;
+            inValue.MaximumRows = MaximumRows;
             FindUsersBySearchCriteriaResponse retVal = ((IAdministrationService)(this)).FindUsersBySearchCriteria(inValue);
             TotalRecords = retVal.TotalRecords;
             return retVal.Users;
