@@ -1,5 +1,5 @@
-// Proxy-side data contracts of the authentication service (not in the first commit); names, wire
-// names and orders as in DRATERA.Security.DataTypes.
+// Proxy-side data contracts of the authentication service; names, wire names and orders as in
+// DRATERA.Security.DataTypes.
 namespace DRATERA.FoundationModules.Authentication.ServiceProxy {
     using System;
     using System.Runtime.Serialization;
