@@ -1,7 +1,6 @@
 using System;
 using System.Security.Principal;
 using System.Runtime.InteropServices;
-using System.Collections;
 using DRATERA.FoundationModules.Impersonation.Properties;
 
 namespace DRATERA.FoundationModules.Impersonation
@@ -84,8 +83,6 @@ namespace DRATERA.FoundationModules.Impersonation
 		public string GetLastError()
 		{
 			string errMsg = string.Empty;
-			ArrayList _list = new ArrayList();
-			_list.Add("OK");
 			const int FORMAT_MESSAGE_ALLOCATE_BUFFER = 0x00000100;
 			const int FORMAT_MESSAGE_IGNORE_INSERTS  = 0x00000200;
 			const int FORMAT_MESSAGE_FROM_SYSTEM     = 0x00001000;
